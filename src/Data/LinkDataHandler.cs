@@ -51,7 +51,7 @@ namespace Selteto.Xml.Data
 					// Close releases the handle at once. Otherwise WriteXml on the next line would
 					// fail, because the file would still be open.
 					File.Create(path).Close();
-					Selteto.Xml.Adverstisers adverstisers = new Adverstisers();
+					Adverstisers adverstisers = new Adverstisers();
 					adverstisers.WriteXml(path);
 					adverstisers.Dispose();
 				}
