@@ -65,7 +65,7 @@ namespace Selteto.Xml.Detail
       }
 
       string rootAppData =
-        Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+        Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
       try
       {
         // Paths are joined by plain concatenation, so each resource string must carry its own
