@@ -2777,6 +2777,7 @@ namespace Selteto.Xml.Detail
 				int lastRow = -1;
 
 				char rowTerm = this._rowTerminator;
+				char fieldTerm = this._fieldTerminator;
 				while (em.MoveNext())
 				{
 					if (em.Current.Value != null)
@@ -2796,16 +2797,17 @@ namespace Selteto.Xml.Detail
 
 						lastRow = em.Current.RowIndex;
 						rowTerm = em.Current.RowTerminator;
-						char fieldTerm = em.Current.FieldTerminator;
+						fieldTerm = em.Current.FieldTerminator;
 					}
 				}
 
 				DocumentHandler handler = new DocumentHandler();
 				handler.ClearCurrent();
 				string document = sb.ToString();
-				// Rows are split on the row terminator of the last item seen, or on this form's
-				// terminator when there were no hits.
-				handler.Content = document.Split(rowTerm);
+				// The field terminator after the last value is trimmed, as for paste. Rows are split
+				// on the row terminator of the last item seen, or on this form's terminator when
+				// there were no hits.
+				handler.Content = document.TrimEnd(fieldTerm).Split(rowTerm);
 
 				sb.Length = 0;
 
