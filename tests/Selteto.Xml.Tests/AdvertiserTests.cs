@@ -1,0 +1,211 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Selteto.Xml.Controls;
+using Selteto.Xml.Data;
+using Selteto.Xml.Detail;
+using Selteto.Xml.Properties;
+using Xunit;
+
+namespace Selteto.Xml.Tests
+{
+	public class AdvertiserTests : ProgramTest
+	{
+		/// <summary>
+		/// Opens the advertiser manager through the main window's button.
+		/// </summary>
+		private MainForm OpenManager()
+		{
+			MDIMain main = this.Show(new MDIMain());
+			Field<Button>(main, "buttonAdvertisers").PerformClick();
+			Application.DoEvents();
+			return (MainForm)main.ActiveMdiChild;
+		}
+
+		/// <summary>
+		/// Picks a pair on the Advertisers tab and presses its edit button.
+		/// </summary>
+		private static void PickAndEdit(MainForm manager, int row)
+		{
+			manager._tabControlMain.SelectedTab = Field<TabPage>(manager, "_tabPageAdvertisers");
+			CurrentSelection selection = Field<CurrentSelection>(manager, "_currentSelectionControl");
+			Field<ListView>(selection, "listViewPairs").Items[row].Selected = true;
+			Field<Button>(selection, "buttonEdit").PerformClick();
+			Application.DoEvents();
+		}
+
+		private static void AddLink(MainForm manager, string code, string width)
+		{
+			LinkInsertForm insert = Field<LinkInsertForm>(manager, "_linkInsertForm");
+			Field<TextBox>(insert, "_textBoxHeight").Text = "60";
+			Field<TextBox>(insert, "_textBoxWidth").Text = width;
+			Field<RichTextBox>(insert, "_richTextBoxLink").Text = code;
+			Field<Button>(insert, "_buttonAdd").PerformClick();
+		}
+
+		private static Adverstisers Store()
+		{
+			Adverstisers store = new Adverstisers();
+			store.ReadXml(Settings.Default.XmlAccess);
+			return store;
+		}
+
+		[Fact]
+		public void AddsAdvertiserAndRenamesIt()
+		{
+			NewAdvertiserForm form = this.Show(new NewAdvertiserForm());
+			Field<TextBox>(form, "_textBoxWebsite").Text = "a.example";
+			Field<TextBox>(form, "_textBoxAdvertiserName").Text = "Acme";
+			Field<Button>(form, "_buttonAdd").PerformClick();
+			ListView list = Field<ListView>(form, "_listViewWebAndAdd");
+			Assert.Equal(new[] { "Acme", "a.example" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+
+			list.Items[0].Selected = true;
+			Field<ToolStripMenuItem>(form, "updateMenuItem").PerformClick();
+			Field<TextBox>(form, "_textBoxWebsite").Text = "b.example";
+			Field<TextBox>(form, "_textBoxAdvertiserName").Text = "Acme Ltd";
+			Field<Button>(form, "buttonUpdate").PerformClick();
+
+			Assert.Equal(new[] { "Acme Ltd,b.example" }, LinkDataHandler.AdvertiserAndWebsite());
+			Assert.Equal("Acme Ltd", list.Items[0].Text);
+		}
+
+		[Fact]
+		public void PickingAPairOpensItsLinks()
+		{
+			LinkDataHandler.AddAdvertiserToSite("Acme", "a.example");
+			LinkDataHandler.AddAdvertiserToSite("Bolt", "b.example");
+			MainForm manager = this.OpenManager();
+			CurrentSelection selection = Field<CurrentSelection>(manager, "_currentSelectionControl");
+			Assert.Equal(Resources.AdvertiserLabel, selection.Advertiser);
+			Assert.Equal(new[] { "Acme", "Bolt" }, Field<ListView>(selection, "listViewPairs").Items.Cast<ListViewItem>().Select(i => i.Text));
+
+			PickAndEdit(manager, 1);
+			Assert.Equal("Bolt", selection.Advertiser);
+			Assert.Equal("b.example", selection.SelectedWebsite);
+			Assert.Same(Field<TabPage>(manager, "_tabPageEditLinks"), manager._tabControlMain.SelectedTab);
+			Assert.Equal("Bolt", Field<LinkInsertForm>(manager, "_linkInsertForm").Advertiser);
+		}
+
+		[Fact]
+		public void AdvertiserLinkOpensNewAdvertiserDialogAndListsTheNewPair()
+		{
+			MainForm manager = this.OpenManager();
+			CurrentSelection selection = Field<CurrentSelection>(manager, "_currentSelectionControl");
+			LinkLabel link = Field<LinkLabel>(selection, "linkAdvertiserInformation");
+			// The dialog is modal: a timer adds the advertiser in it and closes it.
+			Timer timer = new Timer { Interval = 200 };
+			timer.Tick += delegate
+			{
+				NewAdvertiserForm dialog = Application.OpenForms.OfType<NewAdvertiserForm>().FirstOrDefault();
+				if (dialog != null)
+				{
+					timer.Stop();
+					Field<TextBox>(dialog, "_textBoxWebsite").Text = "c.example";
+					Field<TextBox>(dialog, "_textBoxAdvertiserName").Text = "Cord";
+					Field<Button>(dialog, "_buttonAdd").PerformClick();
+					dialog.Close();
+				}
+			};
+			timer.Start();
+			Call(selection, "LinkAdvertiserInformation_LinkClicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0]));
+			timer.Dispose();
+
+			Assert.Equal(new[] { "Cord" }, Field<ListView>(selection, "listViewPairs").Items.Cast<ListViewItem>().Select(i => i.Text));
+		}
+
+		[Fact]
+		public void AddsUpdatesAndDeletesLinks()
+		{
+			// End dates are stored as long-date text, which the navigator binds to the picker's
+			// Text. Mono's picker reads back only its own short format, so this test makes the
+			// two formats one.
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo sameFormats = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+			sameFormats.DateTimeFormat.LongDatePattern = sameFormats.DateTimeFormat.ShortDatePattern;
+			CultureInfo.CurrentCulture = sameFormats;
+			try
+			{
+				this.AddUpdateAndDeleteLinks();
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
+		}
+
+		private void AddUpdateAndDeleteLinks()
+		{
+			LinkDataHandler.AddAdvertiserToSite("Acme", "a.example");
+			MainForm manager = this.OpenManager();
+			PickAndEdit(manager, 0);
+			AddLink(manager, "<a>one</a>", "468");
+			AddLink(manager, "<a>two</a>", "120");
+			Assert.Equal(new[] { "<a>one</a>", "<a>two</a>" }, Store().Links.Cast<Adverstisers.LinksRow>().Select(l => l.Code));
+
+			UpdateForm update = Field<UpdateForm>(manager, "_updateForm");
+			Assert.Equal("of 2", Field<ToolStripLabel>(update, "bindingNavigatorCountItem").Text);
+			Field<ToolStripButton>(update, "bindingNavigatorMoveNextItem").PerformClick();
+			Assert.Equal("<a>two</a>", Field<RichTextBox>(update, "_richTextBoxLink").Text);
+			Field<TextBox>(update, "_textBoxWidth").Text = "125";
+			Field<ToolStripButton>(update, "bindingNavigatorUpdateButton").PerformClick();
+			Assert.Equal(Resources.UpdateSuccessful, Field<Label>(update, "_labelUpdateStatus").Text);
+			Assert.Equal(new[] { "468", "125" }, Store().Links.Cast<Adverstisers.LinksRow>().Select(l => l.Width));
+
+			// Behind the delete confirmation: the link goes and the navigator is filled again.
+			int id = int.Parse(Field<Label>(update, "_labelLinkId").Text);
+			Assert.True(LinkDataHandler.DeleteLink(id));
+			update.ClearFields();
+			update.SetDataBindings();
+			Assert.Equal("of 1", Field<ToolStripLabel>(update, "bindingNavigatorCountItem").Text);
+			Assert.Equal(new[] { "<a>one</a>" }, Store().Links.Cast<Adverstisers.LinksRow>().Select(l => l.Code));
+		}
+
+		[Fact]
+		public void LinkWithEmptyFieldIsNotAdded()
+		{
+			LinkDataHandler.AddAdvertiserToSite("Acme", "a.example");
+			MainForm manager = this.OpenManager();
+			PickAndEdit(manager, 0);
+			AddLink(manager, "", "468");
+
+			Assert.Equal(Resources.InsertFail, Field<Label>(Field<LinkInsertForm>(manager, "_linkInsertForm"), "_labelUpdateStatus").Text);
+			Assert.Empty(Store().Links);
+		}
+
+		[Fact]
+		public void ExportsXmlForAllAndPerAdvertiser()
+		{
+			LinkDataHandler.AddAdvertiserToSite("Acme", "a.example");
+			LinkDataHandler.AddAdvertiserToSite("Bolt", "a.example");
+			MainForm manager = this.OpenManager();
+			PickAndEdit(manager, 0);
+			AddLink(manager, "acme-code", "1");
+			PickAndEdit(manager, 1);
+			AddLink(manager, "bolt-code", "2");
+			manager._tabControlMain.SelectedTab = Field<TabPage>(manager, "_tabPageExport");
+			Application.DoEvents();
+			SaveForm export = Field<SaveForm>(manager, "_saveDataForm");
+			Field<ListView>(export, "listViewMain").Items[0].Selected = true;
+			CheckedListBox advertisers = Field<CheckedListBox>(export, "checkedListAdvertisers");
+			Assert.Equal(new[] { "Acme", "All", "Bolt" }, advertisers.Items.Cast<string>());
+
+			// Behind the save dialogs: "All" writes one file, the checked advertisers one file each.
+			string all = Path.Combine(this.Folder, "all.xml");
+			Call(export, "SaveAllAdvertisers", SaveType.All, all);
+			XElement root = XElement.Load(all);
+			Assert.Equal("aexample", root.Name.LocalName);
+			Assert.Equal(new[] { "acme-code", "bolt-code" }, root.Elements().Select(e => (string)e.Element("Code")));
+
+			advertisers.SetItemChecked(advertisers.Items.IndexOf("Bolt"), true);
+			string folder = Path.Combine(this.Folder, "out");
+			Call(export, "SaveAllAdvertisers", SaveType.PerItem, folder);
+			Assert.Equal(new[] { "Bolt.xml" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+			Assert.Equal("bolt-code", (string)XElement.Load(Path.Combine(folder, "Bolt.xml")).Element("Bolt").Element("Code"));
+		}
+	}
+}

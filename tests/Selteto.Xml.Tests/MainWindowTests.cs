@@ -1,0 +1,101 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Selteto.Xml.Controls;
+using Selteto.Xml.Detail;
+using Selteto.Xml.Properties;
+using Xunit;
+
+namespace Selteto.Xml.Tests
+{
+	public class MainWindowTests : ProgramTest
+	{
+		[Fact]
+		public void StartOpensTheGivenFilesAndClosingEndsTheProgram()
+		{
+			string csv = this.Write("people.csv", "pen,2\n");
+			string xml = this.Write("shop.xml", "<shop><item><name>ink</name></item></shop>");
+			Splash splash = new Splash(new[] { csv, xml, Path.Combine(this.Folder, "missing.txt") });
+			MDIMain main = Field<MDIMain>(splash, "_mainForm");
+			string[] first = null;
+			Exception failure = null;
+			main.Shown += delegate
+			{
+				try
+				{
+					PumpUntil(() => main.MdiChildren.Length == 2 && main.MdiChildren.All(f => Grid((XmlEditorForm)f).DataMember != string.Empty));
+					first = main.MdiChildren.Select(f => (string)Shown((XmlEditorForm)f).Rows[0][0]).OrderBy(v => v).ToArray();
+				}
+				catch (Exception e)
+				{
+					failure = e;
+				}
+				main.Close();
+			};
+			bool stuck = false;
+			using (Timer guard = new Timer { Interval = 30000 })
+			{
+				guard.Tick += delegate { stuck = true; Application.ExitThread(); };
+				guard.Start();
+				Application.Run(splash);
+			}
+			splash.Dispose();
+
+			Assert.Null(failure);
+			Assert.False(stuck, "closing the main window did not end the message loop");
+			Assert.Equal(new[] { "ink", "pen" }, first);
+		}
+
+		[Fact]
+		public void RevertReadsTheFileAgain()
+		{
+			MDIMain main = this.Show(new MDIMain(new[] { this.Write("shop.xml", "<shop><item><name>ink</name></item></shop>") }));
+			XmlEditorForm editor = (XmlEditorForm)main.ActiveMdiChild;
+			Shown(editor).Rows[0]["name"] = "pen";
+
+			Field<ToolStripButton>(main, "toolButtonRevert").PerformClick();
+			Assert.Equal("ink", Shown(editor).Rows[0]["name"]);
+		}
+
+		[Fact]
+		public void AppliesOptions()
+		{
+			OptionsForm options = this.Show(new OptionsForm());
+			Field<CheckBox>(options, "_checkPlaySound").Checked = true;
+			Field<ComboBox>(options, "_comboBoxForeColor").Text = "Red";
+			Field<ComboBox>(options, "comboField").Text = "|";
+			Field<ComboBox>(options, "comboBoxItemEncap").Text = "'";
+			Field<TextBox>(options, "_textBoxBrowserStart").Text = "about:blank";
+			Button apply = Field<Button>(options, "_buttonApply");
+			Assert.True(apply.Enabled);
+			apply.PerformClick();
+
+			Assert.False(apply.Enabled);
+			Assert.True(Settings.Default.PlaySoundOnUpdate);
+			Assert.Equal("Red", Settings.Default.UpdateStatusLabelColor.Name);
+			Assert.Equal("|", Settings.Default.NewFieldDelimiter);
+			Assert.Equal('\'', Settings.Default.EncapChar);
+			Assert.Equal("about:blank", Settings.Default.BrowserStartPage);
+		}
+
+		[Fact]
+		public void UninstallRemovesTheDataFolderAndRollbackTheRootFolder()
+		{
+			// The splash creates the data folder, as at the program's start.
+			new Splash(new string[0]).Dispose();
+			string root = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + Resources.RootAppData;
+			string data = root + Resources.RootDataAppData;
+			Assert.True(File.Exists(data + Resources.XmlAccessPath));
+
+			new AccessInfo().Uninstall(new Hashtable());
+			Assert.False(Directory.Exists(data));
+			Assert.True(Directory.Exists(root));
+
+			new AccessInfo().Rollback(new Hashtable());
+			Assert.False(Directory.Exists(root));
+		}
+	}
+}
