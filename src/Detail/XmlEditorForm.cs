@@ -337,7 +337,7 @@ namespace Selteto.Xml.Detail
 				if ((this._dataSetSiteMap != null) || (this._urlDataSet != null))
 				{
 					// Saving needs either a loaded data set or a urlset with at least one url row.
-					if ((this._urlDataSet.url.Rows.Count == 0) && (this._dataSetSiteMap == null))
+					if ((this._dataSetSiteMap == null) && (this._urlDataSet.url.Rows.Count == 0))
 					{
 						return;
 					}
