@@ -97,23 +97,14 @@ namespace Selteto.Xml.Tests
 			MainForm manager = this.OpenManager();
 			CurrentSelection selection = Field<CurrentSelection>(manager, "_currentSelectionControl");
 			LinkLabel link = Field<LinkLabel>(selection, "linkAdvertiserInformation");
-			// The dialog is modal: a timer adds the advertiser in it and closes it.
-			Timer timer = new Timer { Interval = 200 };
-			timer.Tick += delegate
-			{
-				NewAdvertiserForm dialog = Application.OpenForms.OfType<NewAdvertiserForm>().FirstOrDefault();
-				if (dialog != null)
+			WhileOpen<NewAdvertiserForm>(
+				dialog =>
 				{
-					timer.Stop();
 					Field<TextBox>(dialog, "_textBoxWebsite").Text = "c.example";
 					Field<TextBox>(dialog, "_textBoxAdvertiserName").Text = "Cord";
 					Field<Button>(dialog, "_buttonAdd").PerformClick();
-					dialog.Close();
-				}
-			};
-			timer.Start();
-			Call(selection, "LinkAdvertiserInformation_LinkClicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0]));
-			timer.Dispose();
+				},
+				() => Call(selection, "LinkAdvertiserInformation_LinkClicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0])));
 
 			Assert.Equal(new[] { "Cord" }, Field<ListView>(selection, "listViewPairs").Items.Cast<ListViewItem>().Select(i => i.Text));
 		}

@@ -1,13 +1,18 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Selteto.Xml.Controls;
 using Selteto.Xml.Detail;
 using Selteto.Xml.Properties;
+using System.Xml;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Selteto.Xml.Tests
 {
@@ -63,22 +68,54 @@ namespace Selteto.Xml.Tests
 		[Fact]
 		public void AppliesOptions()
 		{
-			OptionsForm options = this.Show(new OptionsForm());
-			Field<CheckBox>(options, "_checkPlaySound").Checked = true;
-			Field<ComboBox>(options, "_comboBoxForeColor").Text = "Red";
-			Field<ComboBox>(options, "comboField").Text = "|";
-			Field<ComboBox>(options, "comboBoxItemEncap").Text = "'";
-			Field<TextBox>(options, "_textBoxBrowserStart").Text = "about:blank";
-			Button apply = Field<Button>(options, "_buttonApply");
-			Assert.True(apply.Enabled);
-			apply.PerformClick();
+			MDIMain main = this.Show(new MDIMain());
+			bool applyEnabled = false;
+			WhileOpen<OptionsForm>(
+				options =>
+				{
+					Field<CheckBox>(options, "_checkPlaySound").Checked = true;
+					Field<ComboBox>(options, "_comboBoxForeColor").Text = "Red";
+					Field<ComboBox>(options, "comboField").Text = "|";
+					Field<ComboBox>(options, "comboBoxItemEncap").Text = "'";
+					Field<TextBox>(options, "_textBoxBrowserStart").Text = "about:blank";
+					Button apply = Field<Button>(options, "_buttonApply");
+					applyEnabled = apply.Enabled;
+					apply.PerformClick();
+				},
+				() => Field<Button>(main, "buttonOptions").PerformClick());
 
-			Assert.False(apply.Enabled);
+			Assert.True(applyEnabled);
 			Assert.True(Settings.Default.PlaySoundOnUpdate);
 			Assert.Equal("Red", Settings.Default.UpdateStatusLabelColor.Name);
 			Assert.Equal("|", Settings.Default.NewFieldDelimiter);
 			Assert.Equal('\'', Settings.Default.EncapChar);
 			Assert.Equal("about:blank", Settings.Default.BrowserStartPage);
+		}
+
+		[Fact]
+		public void SaveOfAFileFromTheCommandLineAsksForTheTargetFile()
+		{
+			MDIMain main = this.Show(new MDIMain(new[] { this.Write("shop.xml", "<shop><item><name>ink</name></item></shop>") }));
+
+			Assert.Equal(new[] { Resources.SaveSitemapDialogTitle }, CloseDialogsDuring(() => Field<ToolStripButton>(main, "toolButtonSave").PerformClick()));
+		}
+
+		[Fact]
+		public void ErrorHandlersShowTheirMessageOrDropTheError()
+		{
+			Type program = typeof(MDIMain).Assembly.GetType("Selteto.Xml.Program");
+			Func<Exception, List<string>> onThread = e => CloseDialogsDuring(() =>
+				program.GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, new ThreadExceptionEventArgs(e) }));
+			Func<Exception, List<string>> onDomain = e => CloseDialogsDuring(() =>
+				program.GetMethod("CurrentDomain_UnhandledException", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, new UnhandledExceptionEventArgs(e, false) }));
+
+			foreach (Func<Exception, List<string>> handler in new[] { onThread, onDomain })
+			{
+				Assert.Equal(new[] { Resources.XmlExceptionMessage }, handler(new XmlException()));
+				Assert.Equal(new[] { Resources.ErrorDefault }, handler(new XmlEditException()));
+				Assert.Empty(handler(new NullReferenceException()));
+				Assert.Empty(handler(new InvalidCastException()));
+			}
 		}
 
 		[Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Selteto.Xml.Detail;
@@ -120,6 +121,66 @@ namespace Selteto.Xml.Tests
 			catch (TargetInvocationException e)
 			{
 				throw e.InnerException;
+			}
+		}
+
+		/// <summary>
+		/// Runs the action; every message box or file dialog that it opens is closed, as with
+		/// Cancel. Returns their texts: a message box's message, a file dialog's title.
+		/// </summary>
+		protected static List<string> CloseDialogsDuring(Action action)
+		{
+			List<string> seen = new List<string>();
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Assembly == typeof(Form).Assembly);
+					if (dialog != null)
+					{
+						FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+						seen.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
+						dialog.Close();
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return seen;
+		}
+
+		/// <summary>
+		/// Runs the action, which opens a modal form of type T; once it is open, use gets it and
+		/// then it is closed.
+		/// </summary>
+		private protected static void WhileOpen<T>(Action<T> use, Action action) where T : Form
+		{
+			Exception failure = null;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+					if (form != null)
+					{
+						timer.Stop();
+						try
+						{
+							use(form);
+						}
+						catch (Exception e)
+						{
+							failure = e;
+						}
+						form.Close();
+					}
+				};
+				timer.Start();
+				action();
+			}
+			if (failure != null)
+			{
+				throw new InvalidOperationException("the dialog's part failed", failure);
 			}
 		}
 
