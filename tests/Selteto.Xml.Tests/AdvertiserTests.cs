@@ -169,6 +169,24 @@ namespace Selteto.Xml.Tests
 		}
 
 		[Fact]
+		public void PreviewPaneClearsAndSkipsSaveAndPrintWhenEmpty()
+		{
+			MainForm manager = this.OpenManager();
+			SplitContainer split = Field<SplitContainer>(manager, "_splitContainerMain");
+			Field<ToolStripButton>(manager, "refreshToolButton").PerformClick();
+
+			Assert.Contains(manager._adBrowser, split.Panel2.Controls.Cast<Control>());
+			Assert.Equal(string.Empty, manager._adBrowser.DocumentText);
+			Assert.Equal(Resources.Ready, Field<ToolStripStatusLabel>(manager, "_statusLabelReady").Text);
+			// With no document text, save and print open no dialog.
+			Assert.Empty(CloseDialogsDuring(() =>
+			{
+				Field<ToolStripButton>(manager, "saveToolStripButton").PerformClick();
+				Field<ToolStripButton>(manager, "printToolStripButton").PerformClick();
+			}));
+		}
+
+		[Fact]
 		public void ExportsXmlForAllAndPerAdvertiser()
 		{
 			LinkDataHandler.AddAdvertiserToSite("Acme", "a.example");

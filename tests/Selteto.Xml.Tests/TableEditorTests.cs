@@ -177,9 +177,10 @@ namespace Selteto.Xml.Tests
 		[Fact]
 		public void ClearEmptiesTheTable()
 		{
-			XmlEditorForm editor = this.NewEditor();
+			MDIMain main = this.Show(new MDIMain());
+			XmlEditorForm editor = this.NewEditor(main);
 			editor.OpenLoad(this.Write("shop.xml", ShopXml));
-			editor.ButtonClear();
+			Field<ToolStripButton>(main, "toolButtonClear").PerformClick();
 
 			Assert.Empty(Field<ComboBox>(editor, "comboPages").Items);
 			Assert.IsType<Selteto.Xml.Data.urlset>(Grid(editor).DataSource);
@@ -192,7 +193,8 @@ namespace Selteto.Xml.Tests
 			MDIMain main = this.Show(new MDIMain());
 			XmlEditorForm editor = this.NewEditor(main);
 			editor.OpenLoad(this.Write("shop.xml", ShopXml));
-			editor.SearchFormParent("in");
+			Field<TextBox>(main, "textSearch").Text = "in";
+			Field<Button>(main, "buttonSearch").PerformClick();
 
 			PumpUntil(() => main.MdiChildren.Length == 2);
 			XmlEditorForm results = (XmlEditorForm)main.MdiChildren.Single(f => f != editor);
