@@ -88,7 +88,7 @@ namespace Selteto.Xml.Controls {
       // 
       this.buttonEdit.Location = new System.Drawing.Point(5, 5);
       this.buttonEdit.Name = "buttonEdit";
-      this.buttonEdit.Size = new System.Drawing.Size(80, 24);
+      this.buttonEdit.Size = new System.Drawing.Size(80, 28);
       this.buttonEdit.TabIndex = 0;
       this.buttonEdit.Text = "&Edit";
       this.buttonEdit.UseVisualStyleBackColor = true;
