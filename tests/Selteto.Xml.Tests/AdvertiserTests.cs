@@ -147,11 +147,7 @@ namespace Selteto.Xml.Tests
 			Assert.Equal(Resources.UpdateSuccessful, Field<Label>(update, "_labelUpdateStatus").Text);
 			Assert.Equal(new[] { "468", "125" }, Store().Links.Cast<Adverstisers.LinksRow>().Select(l => l.Width));
 
-			// Behind the delete confirmation: the link goes and the navigator is filled again.
-			int id = int.Parse(Field<Label>(update, "_labelLinkId").Text);
-			Assert.True(LinkDataHandler.DeleteLink(id));
-			update.ClearFields();
-			update.SetDataBindings();
+			Assert.Equal(new[] { Resources.ConfirmDeleteLink }, CloseDialogsDuring(() => Field<ToolStripButton>(update, "_deleteLinkButton").PerformClick(), "Yes"));
 			Assert.Equal("of 1", Field<ToolStripLabel>(update, "bindingNavigatorCountItem").Text);
 			Assert.Equal(new[] { "<a>one</a>" }, Store().Links.Cast<Adverstisers.LinksRow>().Select(l => l.Code));
 		}

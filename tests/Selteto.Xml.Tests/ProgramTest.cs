@@ -125,10 +125,11 @@ namespace Selteto.Xml.Tests
 		}
 
 		/// <summary>
-		/// Runs the action; every message box or file dialog that it opens is closed, as with
-		/// Cancel. Returns their texts: a message box's message, a file dialog's title.
+		/// Runs the action; every message box or file dialog that it opens is answered with the
+		/// button named answer, or else closed, as with Cancel. Returns their texts: a message
+		/// box's message, a file dialog's title.
 		/// </summary>
-		protected static List<string> CloseDialogsDuring(Action action)
+		protected static List<string> CloseDialogsDuring(Action action, string answer = null)
 		{
 			List<string> seen = new List<string>();
 			using (Timer timer = new Timer { Interval = 100 })
@@ -140,7 +141,15 @@ namespace Selteto.Xml.Tests
 					{
 						FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 						seen.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
-						dialog.Close();
+						Button button = dialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
+						if (button != null)
+						{
+							button.PerformClick();
+						}
+						else
+						{
+							dialog.Close();
+						}
 					}
 				};
 				timer.Start();
