@@ -93,11 +93,15 @@ namespace Selteto.Xml.Tests
 		}
 
 		[Fact]
-		public void SaveOfAFileFromTheCommandLineAsksForTheTargetFile()
+		public void FileCommandsAskForTheirFiles()
 		{
+			// Save and Save as CSV act on the editor of a file given on the command line.
 			MDIMain main = this.Show(new MDIMain(new[] { this.Write("shop.xml", "<shop><item><name>ink</name></item></shop>") }));
+			Func<string, List<string>> click = name => CloseDialogsDuring(() => Field<ToolStripButton>(main, name).PerformClick());
 
-			Assert.Equal(new[] { Resources.SaveSitemapDialogTitle }, CloseDialogsDuring(() => Field<ToolStripButton>(main, "toolButtonSave").PerformClick()));
+			Assert.Equal(new[] { Resources.SaveSitemapDialogTitle }, click("toolButtonSave"));
+			Assert.Equal(new[] { Resources.CreateCommaPrompt }, click("toolButtonSaveCsv"));
+			Assert.Equal(new[] { Resources.OpenFileDialogTitle }, click("toolButtonOpen"));
 		}
 
 		[Fact]
