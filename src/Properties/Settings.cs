@@ -25,6 +25,16 @@ namespace Selteto.Xml.Properties
             }
         }
 
+        // Mono's store saves each setting never assigned as an empty value, so each is assigned its own first.
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         /// <summary>
         /// User-scoped: each user's value is stored separately, and the default applies until a
         /// value is saved. The indexer key must match the property name exactly, and the cast

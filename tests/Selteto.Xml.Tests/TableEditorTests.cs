@@ -82,6 +82,20 @@ namespace Selteto.Xml.Tests
 		}
 
 		[Fact]
+		public void CsvCommentLinesAreSkippedAfterTheStartSavedTheSettings()
+		{
+			// A home folder with no saved settings; the splash saves them at start, the next
+			// start reads them back.
+			Directory.Delete(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), true);
+			Settings.Default.Reload();
+			new Splash(new string[0]).Dispose();
+			Settings.Default.Reload();
+			XmlEditorForm editor = this.OpenCsv("pen,2\n# note\nink,5\n", false);
+
+			Assert.Equal(new[] { new[] { "pen", "2" }, new[] { "ink", "5" } }, Rows(Shown(editor)));
+		}
+
+		[Fact]
 		public void ImportPanelApplyUsesTheNewFieldDelimiter()
 		{
 			XmlEditorForm editor = this.NewEditor();
