@@ -703,8 +703,8 @@ namespace Selteto.Xml.Detail
                                                           _bindingNavigator.BindingSource, "Code");
                         _labelLinkId.DataBindings.Add(Resources.TextProperty,
                                                       _bindingNavigator.BindingSource, "LinkId");
-                        _endDate.DataBindings.Add(Resources.TextProperty,
-                                                  _bindingNavigator.BindingSource, "EndDate");
+                        // Mono's picker Text parses only its short format; a formatted Value binding parses the stored long date.
+                        _endDate.DataBindings.Add("Value", _bindingNavigator.BindingSource, "EndDate", true);
                     }
                     catch (ArgumentNullException)
                     {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -38,9 +37,13 @@ namespace Selteto.Xml.Tests
 			Application.DoEvents();
 		}
 
-		private static void AddLink(MainForm manager, string code, string width)
+		private static void AddLink(MainForm manager, string code, string width, DateTime endDate = default(DateTime))
 		{
 			LinkInsertForm insert = Field<LinkInsertForm>(manager, "_linkInsertForm");
+			if (endDate != default(DateTime))
+			{
+				Field<DateTimePicker>(insert, "_endDate").Value = endDate;
+			}
 			Field<TextBox>(insert, "_textBoxHeight").Text = "60";
 			Field<TextBox>(insert, "_textBoxWidth").Text = width;
 			Field<RichTextBox>(insert, "_richTextBoxLink").Text = code;
@@ -112,40 +115,24 @@ namespace Selteto.Xml.Tests
 		[Fact]
 		public void AddsUpdatesAndDeletesLinks()
 		{
-			// End dates are stored as long-date text, which the navigator binds to the picker's
-			// Text. Mono's picker reads back only its own short format, so this test makes the
-			// two formats one.
-			CultureInfo culture = CultureInfo.CurrentCulture;
-			CultureInfo sameFormats = (CultureInfo)CultureInfo.InvariantCulture.Clone();
-			sameFormats.DateTimeFormat.LongDatePattern = sameFormats.DateTimeFormat.ShortDatePattern;
-			CultureInfo.CurrentCulture = sameFormats;
-			try
-			{
-				this.AddUpdateAndDeleteLinks();
-			}
-			finally
-			{
-				CultureInfo.CurrentCulture = culture;
-			}
-		}
-
-		private void AddUpdateAndDeleteLinks()
-		{
 			LinkDataHandler.AddAdvertiserToSite("Acme", "a.example");
 			MainForm manager = this.OpenManager();
 			PickAndEdit(manager, 0);
-			AddLink(manager, "<a>one</a>", "468");
-			AddLink(manager, "<a>two</a>", "120");
+			DateTime second = DateTime.Today.AddDays(40);
+			AddLink(manager, "<a>one</a>", "468", DateTime.Today.AddDays(10));
+			AddLink(manager, "<a>two</a>", "120", second);
 			Assert.Equal(new[] { "<a>one</a>", "<a>two</a>" }, Store().Links.Cast<Adverstisers.LinksRow>().Select(l => l.Code));
 
 			UpdateForm update = Field<UpdateForm>(manager, "_updateForm");
 			Assert.Equal("of 2", Field<ToolStripLabel>(update, "bindingNavigatorCountItem").Text);
 			Field<ToolStripButton>(update, "bindingNavigatorMoveNextItem").PerformClick();
 			Assert.Equal("<a>two</a>", Field<RichTextBox>(update, "_richTextBoxLink").Text);
+			Assert.Equal(second, Field<DateTimePicker>(update, "_endDate").Value.Date);
 			Field<TextBox>(update, "_textBoxWidth").Text = "125";
 			Field<ToolStripButton>(update, "bindingNavigatorUpdateButton").PerformClick();
 			Assert.Equal(Resources.UpdateSuccessful, Field<Label>(update, "_labelUpdateStatus").Text);
 			Assert.Equal(new[] { "468", "125" }, Store().Links.Cast<Adverstisers.LinksRow>().Select(l => l.Width));
+			Assert.Equal(second.ToLongDateString(), Store().Links.Cast<Adverstisers.LinksRow>().Last().EndDate);
 
 			Assert.Equal(new[] { Resources.ConfirmDeleteLink }, CloseDialogsDuring(() => Field<ToolStripButton>(update, "_deleteLinkButton").PerformClick(), "Yes"));
 			Assert.Equal("of 1", Field<ToolStripLabel>(update, "bindingNavigatorCountItem").Text);
