@@ -120,9 +120,8 @@ namespace Selteto.Xml.Data
 				{
 					foreach (Adverstisers.WebsitesRow website in adverstisers.Websites)
 					{
-						// The check uses the untrimmed name but the list stores the trimmed one,
-						// so "a.com " and "a.com" can both end up in the result.
-						if (!allWebsites.Contains(website.WebsiteName))
+						// The trimmed name is checked and stored, so "a.com " and "a.com" count as one.
+						if (!allWebsites.Contains(website.WebsiteName.Trim()))
 						{
 							allWebsites.Add(website.WebsiteName.Trim());
 						}
@@ -263,10 +262,9 @@ namespace Selteto.Xml.Data
 					advertiseNew.WebId = websiteNew.WebId.ToString();
 					foreach (Adverstisers.AdvertisersRow pRow in adverstisers.Advertisers)
 					{
-						// The advertiser is matched by name alone and case-insensitively. An
-						// existing advertiser keeps its current WebId, and no new row is made for
-						// this site.
-						if (pRow.Name.Equals(nameOfAdvertiser, StringComparison.CurrentCultureIgnoreCase))
+						// The advertiser is matched by name, case-insensitively, on this site. An
+						// advertiser listed only for other sites gets a new row for this one.
+						if (pRow.Name.Equals(nameOfAdvertiser, StringComparison.CurrentCultureIgnoreCase) && pRow.WebId == websiteNew.WebId.ToString())
 						{
 							advertiseNew = pRow;
 							isUpdate = true;
@@ -280,8 +278,8 @@ namespace Selteto.Xml.Data
 					}
 					else
 					{
-						// In the update path, advertiseNew is replaced but no field is changed.
-						// The file is still rewritten with nothing new in it.
+						// The advertiser is already on this site, so no field is changed. The file
+						// is still rewritten with nothing new in it.
 						Adverstisers.AdvertisersRow[] arows = (Adverstisers.AdvertisersRow[])adverstisers.Advertisers.Select("WebId='" + webId + "'");
 						if (arows != null)
 						{
@@ -341,7 +339,7 @@ namespace Selteto.Xml.Data
 					Adverstisers.LinksRow link = adverstisers.Links.NewLinksRow();
 					// Both id lookups below read the file again on their own. A name or site that
 					// is not found is stored as "-1" and does not raise an error.
-					link.AdvertiserId = AdvertiserIdByName(data.AdvertiserName).ToString();
+					link.AdvertiserId = AdvertiserIdByName(data.AdvertiserName, data.Website).ToString();
 					link.Code = data.LinkCode;
 					// The end date is stored as long-date text in the current culture, so the
 					// stored form depends on the machine's regional settings.
@@ -450,7 +448,7 @@ namespace Selteto.Xml.Data
 				{
 					// This lookup loads the file a second time. If the name is unknown, the search
 					// runs with id -1 and ends with -1.
-					int advertiserId = AdvertiserIdByName(name);
+					int advertiserId = AdvertiserIdByName(name, website);
 
 					Adverstisers.LinksRow[] rows = (Adverstisers.LinksRow[]) adverstisers.Links.Select("AdvertiserId = '" + advertiserId + "'");
 
@@ -516,7 +514,7 @@ namespace Selteto.Xml.Data
 								// The advertiser and site are looked up again from their names, so
 								// a link can be moved to another advertiser or site. An unknown
 								// name is stored as "-1".
-								linkRow.AdvertiserId = AdvertiserIdByName(data.AdvertiserName).ToString();
+								linkRow.AdvertiserId = AdvertiserIdByName(data.AdvertiserName, data.Website).ToString();
 								linkRow.WebId = WebIdByName(data.Website).ToString();
 
 								adverstisers.WriteXml(path);
@@ -670,8 +668,9 @@ namespace Selteto.Xml.Data
 		/// gets the Id of the specified Advertiser.
 		/// </summary>
 		/// <param name="name">Name of Advertiser.</param>
+		/// <param name="website">Site the advertiser is listed for, or null for any site.</param>
 		/// <returns>Code if found. -1 for error or not found.</returns>
-		internal static int AdvertiserIdByName(String name)
+		internal static int AdvertiserIdByName(String name, String website = null)
 		{
 			if (String.IsNullOrEmpty(name))
 			{
@@ -685,15 +684,15 @@ namespace Selteto.Xml.Data
 
 				try
 				{
-					Adverstisers.AdvertisersRow[] rows = (Adverstisers.AdvertisersRow[]) adverstiser.Advertisers.Select("Name = '" + EscapeFilterValue(name) + "'");
+					Adverstisers.AdvertisersRow[] rows = (Adverstisers.AdvertisersRow[]) adverstiser.Advertisers.Select("Name = '" + EscapeFilterValue(name) + "'" + (website == null ? "" : " AND WebId = '" + WebIdByName(website) + "'"));
 					if (rows == null)
 						return -1;
 
 					if (rows.Length <= 0)
 						return -1;
 
-					// When several advertisers share a name, the first row in table order is
-					// returned.
+					// When several advertisers share a name (on the given site), the first row in
+					// table order is returned.
 					return rows[0].AdvertiserId;
 				}
 				catch

@@ -441,6 +441,7 @@ namespace Selteto.Xml.Detail
 		/// <param name="e"></param>
 		private void ButtonAddNew_Click(object sender, EventArgs e)
 		{
+			bool added = false;
 			// integrity check
 			if (string.IsNullOrEmpty(_textBoxHeight.Text) ||
 				string.IsNullOrEmpty(_textBoxWidth.Text) ||
@@ -486,10 +487,10 @@ namespace Selteto.Xml.Detail
 					linkData.Orientation = (AddOrientation)Enum.Parse(typeof(AddOrientation), _comboBoxOrientation.Text);
 
 					// when the advertiserId we derived is valid
-					linkData.AdvertiserId = LinkDataHandler.AdvertiserIdByName(linkData.AdvertiserName);
+					linkData.AdvertiserId = LinkDataHandler.AdvertiserIdByName(linkData.AdvertiserName, linkData.Website);
 					// Clearing has to come before the success status below, because clearing hides
 					// the status label. When the id is zero or less, nothing is saved and the
-					// status label is left unchanged.
+					// failure status is shown.
 					if (linkData.AdvertiserId > 0)
 					{
 						// update the database
@@ -500,11 +501,16 @@ namespace Selteto.Xml.Detail
 
 							// update our GUI
 							StatusMessage(true, string.Empty);
+							added = true;
 						}
 						else
 						{
 							StatusMessage(false, string.Empty);
 						}
+					}
+					else
+					{
+						StatusMessage(false, string.Empty);
 					}
 				}
 				catch (ArgumentException)
@@ -520,9 +526,8 @@ namespace Selteto.Xml.Detail
 
 			// raise the event that new data has been added
 			EventHandler handler = NewItemAdded;
-			// NewItemAdded is raised after every click, including when the check or the save
-			// failed.
-			if(handler != null)
+			// NewItemAdded is raised only when the link was saved.
+			if(handler != null && added)
 			{
 				handler(this, e);
 			}

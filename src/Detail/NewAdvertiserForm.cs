@@ -91,8 +91,8 @@ namespace Selteto.Xml.Detail
         /// <param name="e"> EventArgs </param>
         void ButtonAdd_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(_textBoxWebsite.Text) && 
-                !string.IsNullOrEmpty(_textBoxAdvertiserName.Text))
+            if (!string.IsNullOrEmpty(_textBoxWebsite.Text.Trim()) && 
+                !string.IsNullOrEmpty(_textBoxAdvertiserName.Text.Trim()))
             {
                 // If successful add
                 if (LinkDataHandler.AddAdvertiserToSite(_textBoxAdvertiserName.Text.Trim(), _textBoxWebsite.Text.Trim()))
@@ -161,7 +161,7 @@ namespace Selteto.Xml.Detail
             // Success
             if (isSuccessful)
             {
-                _labelUpdateStatus.Text = Resources.NewAdvertiseSuccessful;
+                _labelUpdateStatus.Text = string.IsNullOrEmpty(message) ? Resources.NewAdvertiseSuccessful : message;
                 _labelUpdateStatus.ForeColor = Settings.Default.UpdateStatusLabelColor;
                 _labelUpdateStatus.Visible = true;
                 // Success beeps and failure plays the asterisk sound, but only when
@@ -261,7 +261,7 @@ namespace Selteto.Xml.Detail
             if (!string.IsNullOrEmpty(_newName) && !string.IsNullOrEmpty(_newWeb))
             {
                 // Get id
-                int id = LinkDataHandler.AdvertiserIdByName(_oldName);
+                int id = LinkDataHandler.AdvertiserIdByName(_oldName, _oldWeb);
                 // Only a positive id counts as found. The update array order is id, new name, new
                 // website, old website.
                 if (id > 0)

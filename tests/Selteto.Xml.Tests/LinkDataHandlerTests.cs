@@ -40,8 +40,21 @@ namespace Selteto.Xml.Tests
 
 			Assert.Equal(new[] { "a.example" }, LinkDataHandler.AllWebsitesFromDb());
 			Assert.Equal(new[] { "Acme,a.example", "Bolt,a.example" }, LinkDataHandler.AdvertiserAndWebsite());
-			// An advertiser already listed for another website is not added to a second one.
-			Assert.False(LinkDataHandler.AddAdvertiserToSite("acme", "b.example"));
+		}
+
+		[Fact]
+		public void AdvertiserIsAddedToASecondWebsiteWithItsOwnLinks()
+		{
+			LinkDataHandler.AddAdvertiserToSite("Acme", "a.example");
+			LinkDataHandler.AddAdvertiserToSite("Bolt", "b.example");
+			Assert.True(LinkDataHandler.AddAdvertiserToSite("Acme", "b.example"));
+			Assert.True(LinkDataHandler.AddAdvertiserToSite("Bolt", "c.example"));
+			Assert.Equal(new[] { "Acme,a.example", "Bolt,b.example", "Acme,b.example", "Bolt,c.example" }, LinkDataHandler.AdvertiserAndWebsite());
+
+			Assert.True(LinkDataHandler.AddLink(Link("Acme", "b.example", "code", 1)));
+			Assert.True(LinkDataHandler.AddLink(Link("Acme", "a.example", "code", 2)));
+			Assert.Equal("1", LinkDataHandler.LinkDetailByAdvertiserName("Acme", "b.example").Tables[0].Rows[0]["Width"]);
+			Assert.Equal("2", LinkDataHandler.LinkDetailByAdvertiserName("Acme", "a.example").Tables[0].Rows[0]["Width"]);
 		}
 
 		[Fact]
