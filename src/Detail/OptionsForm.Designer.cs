@@ -92,7 +92,7 @@ namespace Selteto.Xml.Detail
             // _labelCurrentColor
             // 
             this._labelCurrentColor.AutoSize = true;
-            this._labelCurrentColor.Location = new System.Drawing.Point(9, 132);
+            this._labelCurrentColor.Location = new System.Drawing.Point(9, 114);
             this._labelCurrentColor.Name = "_labelCurrentColor";
             this._labelCurrentColor.Size = new System.Drawing.Size(172, 17);
             this._labelCurrentColor.TabIndex = 3;
@@ -113,7 +113,7 @@ namespace Selteto.Xml.Detail
             this._checkBoxWebBrowser.AutoSize = true;
             this._checkBoxWebBrowser.Checked = global::Selteto.Xml.Properties.Settings.Default.ShowWebBrowser;
             this._checkBoxWebBrowser.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::Selteto.Xml.Properties.Settings.Default, "ShowWebBrowser", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this._checkBoxWebBrowser.Location = new System.Drawing.Point(9, 170);
+            this._checkBoxWebBrowser.Location = new System.Drawing.Point(9, 136);
             this._checkBoxWebBrowser.Name = "_checkBoxWebBrowser";
             this._checkBoxWebBrowser.Size = new System.Drawing.Size(299, 21);
             this._checkBoxWebBrowser.TabIndex = 4;

@@ -156,6 +156,8 @@ namespace Selteto.Xml.Detail
             Settings.Default.BrowserStartPage = _textBoxBrowserStart.Text;
             Settings.Default.FirstRowHeader = checkBoxFirstRowHeaders.Checked;
             Settings.Default.ShowPreviewDocument = checkShowPreview.Checked;
+            // Mono's binding can put the old value back before this click, so the box's state is set here.
+            Settings.Default.ShowWebBrowser = _checkBoxWebBrowser.Checked;
             Settings.Default.NewLineDelimiter = comboRow.Text;
             Settings.Default.NewFieldDelimiter = comboField.Text;
 
@@ -163,17 +165,16 @@ namespace Selteto.Xml.Detail
             {
                 // Order matters here. If Enum.Parse throws ArgumentException, the two character
                 // assignments are skipped. An empty combo makes Text[0] throw
-                // IndexOutOfRangeException, which resets both characters. For example, an empty
-                // comment box stores '#' and '"' whatever encapsulation was chosen. Save runs in
-                // every case.
+                // IndexOutOfRangeException, which stores the default for an empty combo and the
+                // chosen character for the other. Save runs in every case.
                 Settings.Default.UpdateStatusLabelColor = Color.FromKnownColor((KnownColor)Enum.Parse(typeof(KnownColor), _comboBoxForeColor.Text));
                 Settings.Default.EncapChar = comboBoxItemEncap.Text[0];
                 Settings.Default.CommentChar = comboBoxComment.Text[0];
             }
             catch (IndexOutOfRangeException)
             {
-                Settings.Default.CommentChar = '#';
-                Settings.Default.EncapChar = '"';
+                Settings.Default.CommentChar = comboBoxComment.Text.Length > 0 ? comboBoxComment.Text[0] : '#';
+                Settings.Default.EncapChar = comboBoxItemEncap.Text.Length > 0 ? comboBoxItemEncap.Text[0] : '"';
             }
             catch (ArgumentException)
             {
@@ -207,6 +208,8 @@ namespace Selteto.Xml.Detail
                 Settings.Default.PlaySoundOnUpdate = _checkPlaySound.Checked;
                 Settings.Default.BrowserStartPage = _textBoxBrowserStart.Text;
                 Settings.Default.FirstRowHeader = checkBoxFirstRowHeaders.Checked;
+                Settings.Default.ShowPreviewDocument = checkShowPreview.Checked;
+                Settings.Default.ShowWebBrowser = _checkBoxWebBrowser.Checked;
 
                 // Same rules as in Apply, except that the delimiters are written in finally, so
                 // they are stored even when parsing fails.
@@ -218,8 +221,8 @@ namespace Selteto.Xml.Detail
                 }
                 catch (IndexOutOfRangeException)
                 {
-                    Settings.Default.CommentChar = '#';
-                    Settings.Default.EncapChar = '"';
+                    Settings.Default.CommentChar = comboBoxComment.Text.Length > 0 ? comboBoxComment.Text[0] : '#';
+                    Settings.Default.EncapChar = comboBoxItemEncap.Text.Length > 0 ? comboBoxItemEncap.Text[0] : '"';
                 }
                 catch (ArgumentException)
                 {
@@ -285,6 +288,7 @@ namespace Selteto.Xml.Detail
                 checkBoxFirstRowHeaders.Checked = Settings.Default.FirstRowHeader;
                 comboBoxComment.Text = Settings.Default.CommentChar.ToString();
                 comboBoxItemEncap.Text = Settings.Default.EncapChar.ToString();
+                _comboBoxForeColor.Text = Settings.Default.UpdateStatusLabelColor.Name;
             }
         }
 
@@ -326,18 +330,25 @@ namespace Selteto.Xml.Detail
                             System.IO.File.Delete(tempFile);
                         }
                     }
-                }
-                finally
-                {
+
+                    // Only a copy that worked switches the location.
                     Settings.Default.XmlAccess = configFilePath;
                     Settings.Default.Save();
                     // Forces the next read of the user settings section to come from disk rather
                     // than from the cached copy.
                     ConfigurationManager.RefreshSection(Resources.UserSettingsRefresh);
                     labelCurrentLocation.Text = String.Format("New Database location:{0}{1}", Environment.NewLine, configFilePath);
+                }
+                catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
+                {
+                    MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
                     labelCurrentLocation.Visible = true;
                 }
             }
+            folderBrowserDialog.Dispose();
         }
 
         /// <summary>

@@ -93,6 +93,45 @@ namespace Selteto.Xml.Tests
 		}
 
 		[Fact]
+		public void OptionsOkAndResetSaveWhatTheDialogShows()
+		{
+			MDIMain main = this.Show(new MDIMain());
+			WhileOpen<OptionsForm>(
+				dialog =>
+				{
+					CheckBox browser = Field<CheckBox>(dialog, "_checkBoxWebBrowser");
+					Assert.True(browser.Bottom <= Field<GroupBox>(dialog, "groupBoxUI").Height);
+					browser.Checked = true;
+					Field<ComboBox>(dialog, "_comboBoxForeColor").Text = "Red";
+					Field<CheckBox>(dialog, "checkShowPreview").Checked = false;
+					Field<Button>(dialog, "_buttonOk").PerformClick();
+				},
+				() => Field<Button>(main, "buttonOptions").PerformClick());
+			Assert.True(Settings.Default.ShowWebBrowser);
+			Assert.False(Settings.Default.ShowPreviewDocument);
+			Assert.Equal("Red", Settings.Default.UpdateStatusLabelColor.Name);
+
+			OptionsForm options = this.Show(new OptionsForm());
+			CloseDialogsDuring(() => Field<Button>(options, "_buttonRestore").PerformClick(), "Yes");
+			Field<Button>(options, "_buttonApply").PerformClick();
+			Assert.Equal("Green", Settings.Default.UpdateStatusLabelColor.Name);
+		}
+
+		[Fact]
+		public void DataLocationStaysWhenTheCopyFails()
+		{
+			// The folder dialog opens on the desktop folder; the store to copy does not exist yet.
+			Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", this.Folder);
+			string store = Settings.Default.XmlAccess;
+			OptionsForm options = this.Show(new OptionsForm());
+			LinkLabel link = Field<LinkLabel>(options, "linkChangeDataLocation");
+
+			List<string> seen = CloseDialogsDuring(() => Call(options, "LinkChangeDataLocation_LinkClicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0])), "OK");
+			Assert.Equal(2, seen.Count);
+			Assert.Equal(store, Settings.Default.XmlAccess);
+		}
+
+		[Fact]
 		public void FileCommandsAskForTheirFiles()
 		{
 			// Save and Save as CSV act on the editor of a file given on the command line.
