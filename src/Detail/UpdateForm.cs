@@ -642,8 +642,8 @@ namespace Selteto.Xml.Detail
                 // Wait for new data, or initialize.
                 if (_mainDataSet != null)
                 {
-                    // Updating is allowed only when the lookup returned data. Otherwise an empty
-                    // data set stands in and the button is disabled.
+                    // Updating is allowed only when the lookup returned data. Otherwise a data set
+                    // with one empty table stands in and the button is disabled.
                     _buttonUpdate.Enabled = true;
                 }
                 else
@@ -652,6 +652,7 @@ namespace Selteto.Xml.Detail
                     {
                         _mainDataSet = new DataSet();
                         _mainDataSet.Locale = CultureInfo.InvariantCulture;
+                        _mainDataSet.Tables.Add();
                     }
                     _buttonUpdate.Enabled = false;
                 }
@@ -726,7 +727,7 @@ namespace Selteto.Xml.Detail
 
         private void BindingNavigatorUpdateButton_Click(object sender, EventArgs e)
         {
-            if (_mainDataSet != null || string.IsNullOrEmpty(_website) || string.IsNullOrEmpty(_advertiser))
+            if (_mainDataSet != null && !string.IsNullOrEmpty(_website) && !string.IsNullOrEmpty(_advertiser))
             {
                 if (!string.IsNullOrEmpty(_labelLinkId.Text))
                 {
@@ -784,7 +785,7 @@ namespace Selteto.Xml.Detail
                                 StatusMessage(false, string.Empty);
                             }
                         }
-                        catch (ArgumentNullException)
+                        catch (ArgumentException)
                         {
                             StatusMessage(false, string.Empty);
                         }

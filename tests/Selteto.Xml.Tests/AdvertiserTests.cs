@@ -140,6 +140,31 @@ namespace Selteto.Xml.Tests
 		}
 
 		[Fact]
+		public void UpdateFailsWithoutOrientationWebsiteOrLinks()
+		{
+			LinkDataHandler.AddAdvertiserToSite("Acme", "a.example");
+			MainForm manager = this.OpenManager();
+			PickAndEdit(manager, 0);
+			AddLink(manager, "<a>one</a>", "468");
+			UpdateForm update = Field<UpdateForm>(manager, "_updateForm");
+			Button button = Field<Button>(update, "_buttonUpdate");
+			Label status = Field<Label>(update, "_labelUpdateStatus");
+
+			Field<ComboBox>(update, "_comboBoxOrientation").SelectedIndex = -1;
+			button.PerformClick();
+			Assert.Equal(Resources.UpdateLinkFail, status.Text);
+
+			update.WebsiteName = "";
+			button.PerformClick();
+			Assert.Equal(Resources.NoDataToUpdate, status.Text);
+
+			// A pair whose links are gone leaves the update button off.
+			update.WebsiteName = "b.example";
+			update.SetDataBindings();
+			Assert.False(button.Enabled);
+		}
+
+		[Fact]
 		public void LinkWithEmptyFieldIsNotAdded()
 		{
 			LinkDataHandler.AddAdvertiserToSite("Acme", "a.example");
