@@ -623,7 +623,7 @@ namespace Selteto.Xml.Detail
 					{
 						// A schema file next to the XML, with the same name and an .xsd extension,
 						// is read first so the data set takes its column types from it.
-						xsd = name.Replace(file_extension, ".xsd");
+						xsd = Path.ChangeExtension(name, ".xsd");
 					}
 
 					if (File.Exists(xsd))
@@ -965,7 +965,7 @@ namespace Selteto.Xml.Detail
 				{
 					if (xml_reader != null)
 					{
-						xml_reader = null;
+						xml_reader.Close();
 					}
 				}
 			}
@@ -1039,6 +1039,10 @@ namespace Selteto.Xml.Detail
 				{
 					return;
 				}
+				finally
+				{
+					xml_reader.Close();
+				}
 			}
 			#endregion
 
@@ -1110,17 +1114,19 @@ namespace Selteto.Xml.Detail
 				return;
 			}
 
-			if (this._dataSetSiteMap == null)
+			// A new sitemap is saved from its urlset, any other document from its data set.
+			DataSet data = this._usingUrlDataSet ? this._urlDataSet : this._dataSetSiteMap;
+			if (data == null)
 			{
 				return;
 			}
 
-			if (this._dataSetSiteMap.Tables == null)
+			if (data.Tables == null)
 			{
 				return;
 			}
 
-			if (this._dataSetSiteMap.Tables.Count <= 0)
+			if (data.Tables.Count <= 0)
 			{
 				return;
 			}
@@ -1130,7 +1136,7 @@ namespace Selteto.Xml.Detail
 
 			try
 			{
-				foreach (DataTable table in this._dataSetSiteMap.Tables)
+				foreach (DataTable table in data.Tables)
 				{
 					foreach (DataRow row in table.Rows)
 					{
@@ -1490,8 +1496,8 @@ namespace Selteto.Xml.Detail
 				if (builder.Length > 0)
 				{
 					string line = builder.ToString();
-					// remove the last character at file end
-					line = line.Remove(line.Length - 1, 1);
+					// remove the last newline at file end
+					line = line.Remove(line.Length - System.Environment.NewLine.Length);
 					convertedCsv = line;
 				}
 				else
@@ -1579,8 +1585,8 @@ namespace Selteto.Xml.Detail
 		}
 
 		/// <summary>
-		/// Runs on the backSearch worker thread, so the row count is fetched through Invoke when
-		/// the grid needs it.
+		/// The backSearch worker invokes this on the grid's thread; the row count is fetched
+		/// through Invoke if it is ever called from another thread.
 		/// </summary>
 		private SearchCache Search(string term)
 		{
@@ -1716,8 +1722,8 @@ namespace Selteto.Xml.Detail
 
 		#region Events-Data Grid
 		/// <summary>
-		/// Applies only to a new sitemap. Column 1 "lastmod" is rewritten as year-month-day with no
-		/// zero padding, so month 3 and day 5 give "-3-5". A value that cannot be parsed becomes
+		/// Applies only to a new sitemap. Column 1 "lastmod" is rewritten as year-month-day with
+		/// zero padding, so month 3 and day 5 give "-03-05". A value that cannot be parsed becomes
 		/// today.
 		/// </summary>
 		private void DataGridViewMain_CellEnter(object sender, DataGridViewCellEventArgs e)
@@ -1739,7 +1745,7 @@ namespace Selteto.Xml.Detail
 								modified = DateTime.Today;
 							}
 
-							value = string.Format("{0}-{1}-{2}", modified.Date.Year, modified.Date.Month, modified.Date.Day);
+							value = string.Format("{0}-{1:00}-{2:00}", modified.Date.Year, modified.Date.Month, modified.Date.Day);
 							this.dataGridViewMain[1, e.RowIndex].Value = value;
 						}
 					}
@@ -1787,7 +1793,7 @@ namespace Selteto.Xml.Detail
 								modified = DateTime.Today;
 							}
 
-							string date = string.Format("{0}-{1}-{2}", modified.Date.Year, modified.Date.Month, modified.Date.Day);
+							string date = string.Format("{0}-{1:00}-{2:00}", modified.Date.Year, modified.Date.Month, modified.Date.Day);
 							// The cell is written only when the text differs, so leaving an
 							// unchanged cell does not mark the row as changed.
 							if (!date.Equals(value.ToString()))
@@ -1876,7 +1882,15 @@ namespace Selteto.Xml.Detail
 
 			if (!string.IsNullOrEmpty(path))
 			{
-				this.OpenLoad(path);
+				try
+				{
+					this.OpenLoad(path);
+				}
+				catch (XmlEditException ex)
+				{
+					// No handler sits above a drop, so the reason is shown here.
+					this.StatusMessage(true, ex.Message);
+				}
 			}
 		}
 
@@ -2545,9 +2559,8 @@ namespace Selteto.Xml.Detail
 			if (e.Argument != null && !e.Cancel)
 			{
 				string path = e.Argument.ToString();
-				// A '^' inside the chosen path gives more than two parts, and then nothing is
-				// written.
-				string[] saveInfo = path.Split('^');
+				// Only the first '^' separates the target from the path, so a path may contain '^'.
+				string[] saveInfo = path.Split(new[] { '^' }, 2);
 				try
 				{
 					if (saveInfo.Length == 2)
@@ -2853,7 +2866,8 @@ namespace Selteto.Xml.Detail
 			if (e.Argument != null)
 			{
 				string value = e.Argument.ToString();
-				e.Result = this.Search(value);
+				// The search reads the grid, so it runs on the grid's thread.
+				e.Result = this.Invoke(new Func<string, SearchCache>(this.Search), value);
 			}
 		}
 		#endregion

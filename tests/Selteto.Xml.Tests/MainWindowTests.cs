@@ -57,12 +57,18 @@ namespace Selteto.Xml.Tests
 		[Fact]
 		public void RevertReadsTheFileAgain()
 		{
-			MDIMain main = this.Show(new MDIMain(new[] { this.Write("shop.xml", "<shop><item><name>ink</name></item></shop>") }));
+			string file = this.Write("shop.xml", "<shop><item><name>ink</name></item></shop>");
+			MDIMain main = this.Show(new MDIMain(new[] { file }));
 			XmlEditorForm editor = (XmlEditorForm)main.ActiveMdiChild;
 			Shown(editor).Rows[0]["name"] = "pen";
 
 			Field<ToolStripButton>(main, "toolButtonRevert").PerformClick();
 			Assert.Equal("ink", Shown(editor).Rows[0]["name"]);
+
+			// The file is free again, so another program may change it.
+			File.WriteAllText(file, "<shop><item><name>pad</name></item></shop>");
+			Field<ToolStripButton>(main, "toolButtonRevert").PerformClick();
+			Assert.Equal("pad", Shown(editor).Rows[0]["name"]);
 		}
 
 		[Fact]

@@ -63,8 +63,11 @@ namespace Selteto.Xml.Tests
 				"<xs:element name='item'><xs:complexType><xs:sequence><xs:element name='name' type='xs:string'/>" +
 				"<xs:element name='price' type='xs:int'/></xs:sequence></xs:complexType></xs:element>" +
 				"</xs:choice></xs:complexType></xs:element></xs:schema>");
+			// The schema beside the file is found in a folder whose name holds ".xml" as well.
+			Directory.CreateDirectory(Path.Combine(this.Folder, "shop.xml.d"));
+			File.Move(Path.Combine(this.Folder, "shop.xsd"), Path.Combine(this.Folder, "shop.xml.d", "shop.xsd"));
 			XmlEditorForm editor = this.NewEditor();
-			editor.OpenLoad(this.Write("shop.xml", ShopXml));
+			editor.OpenLoad(this.Write(Path.Combine("shop.xml.d", "shop.xml"), ShopXml));
 
 			Assert.Equal(typeof(int), Shown(editor).Columns["price"].DataType);
 			Assert.Equal(5, Shown(editor).Rows[1]["price"]);
@@ -133,8 +136,11 @@ namespace Selteto.Xml.Tests
 			url.Rows.Add("http://a.example/", "2024-1-2", "daily", "0.5");
 			url.Rows.Add("http://b.example/", "2024-1-3", "weekly", "0.8");
 
-			// Behind the save dialog: the worker writes the sitemap to the chosen file.
-			string file = Path.Combine(this.Folder, "sitemap.xml");
+			// Behind the save dialog: the worker writes the sitemap to the chosen file, whose
+			// name may hold a caret; a .txt name writes the rows as text.
+			Call(editor, "SaveAsText", Path.Combine(this.Folder, "sitemap.txt"));
+			Assert.Equal(new[] { "http://a.example/,2024-1-2,daily,0.5", "http://b.example/,2024-1-3,weekly,0.8" }, File.ReadAllLines(Path.Combine(this.Folder, "sitemap.txt")));
+			string file = Path.Combine(this.Folder, "site^map.xml");
 			System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(editor, "backWorkerMain");
 			worker.RunWorkerAsync("1^" + file);
 			PumpUntil(() => !worker.IsBusy);
@@ -149,13 +155,13 @@ namespace Selteto.Xml.Tests
 		public void SitemapCellRules()
 		{
 			// Entering a row fills an empty loc with http:// and an empty lastmod with today;
-			// leaving it writes lastmod as year-month-day, an unreadable date as today, and puts
+			// leaving it writes lastmod as yyyy-MM-dd, an unreadable date as today, and puts
 			// http:// before a loc that lacks it.
 			XmlEditorForm editor = this.NewEditor();
 			Field<ToolStripButton>(editor, "toolButtonNewSitemap").PerformClick();
 			DataGridView grid = Grid(editor);
 			DataTable url = Shown(editor);
-			string today = string.Format("{0}-{1}-{2}", DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day);
+			string today = DateTime.Today.ToString("yyyy-MM-dd");
 
 			grid.CurrentCell = grid[0, 0];
 			Assert.Equal(new object[] { "http://", today }, url.Rows[0].ItemArray.Take(2));
@@ -166,7 +172,7 @@ namespace Selteto.Xml.Tests
 			grid[1, 1].Value = "soon";
 			grid.CurrentCell = grid[0, 0];
 
-			Assert.Equal(new object[] { "http://a.example/", "2024-3-5" }, url.Rows[0].ItemArray.Take(2));
+			Assert.Equal(new object[] { "http://a.example/", "2024-03-05" }, url.Rows[0].ItemArray.Take(2));
 			Assert.Equal(new object[] { "http://b.example/", today }, url.Rows[1].ItemArray.Take(2));
 		}
 
@@ -208,9 +214,17 @@ namespace Selteto.Xml.Tests
 			XmlEditorForm editor = this.NewEditor(main);
 			editor.OpenLoad(this.Write("shop.xml", ShopXml));
 			Field<TextBox>(main, "textSearch").Text = "in";
-			Field<Button>(main, "buttonSearch").PerformClick();
-
-			PumpUntil(() => main.MdiChildren.Length == 2);
+			// The grid is read on its own thread only.
+			Control.CheckForIllegalCrossThreadCalls = true;
+			try
+			{
+				Field<Button>(main, "buttonSearch").PerformClick();
+				PumpUntil(() => main.MdiChildren.Length == 2);
+			}
+			finally
+			{
+				Control.CheckForIllegalCrossThreadCalls = false;
+			}
 			XmlEditorForm results = (XmlEditorForm)main.MdiChildren.Single(f => f != editor);
 			Assert.Equal("Search Results For - in", results.Text);
 			Assert.Equal(new[] { new[] { "ink" } }, Rows(Shown(results)));
@@ -240,8 +254,11 @@ namespace Selteto.Xml.Tests
 			XmlEditorForm editor = this.NewEditor();
 			DataObject data = new DataObject(DataFormats.FileDrop, new[] { this.Write("shop.xml", ShopXml) });
 			Call(editor, "DataGrid_DragDrop", editor, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-
 			Assert.Equal("pen", Shown(editor).Rows[0]["name"]);
+
+			data = new DataObject(DataFormats.FileDrop, new[] { this.Write("broken.xml", "<shop><item>") });
+			Call(editor, "DataGrid_DragDrop", editor, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			Assert.Equal(Resources.XmlParseError, Field<Label>(editor, "_labelUpdateStatus").Text);
 		}
 
 		[Fact]
