@@ -176,6 +176,7 @@ namespace Selteto.Xml.Detail
 					{
 						this.SaveAllAdvertisers(SaveType.PerItem, fbd.SelectedPath);
 					}
+					fbd.Dispose();
 				}
 			}
 		}
@@ -240,7 +241,7 @@ namespace Selteto.Xml.Detail
 										}
 									}
 								}
-								catch (SecurityException)
+								catch (Exception ex) when (ex is SecurityException || ex is IOException || ex is ArgumentException)
 								{
 									if (this.ParentForm != null && this.ParentForm.GetType() == typeof(MainForm))
 									{
@@ -309,10 +310,12 @@ namespace Selteto.Xml.Detail
 				}
 				catch (NullReferenceException)
 				{
+					MessageBox.Show(Properties.Resources.FileSaveFail, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 				catch (IOException)
 				{
+					MessageBox.Show(Properties.Resources.FileSaveFail, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
 				finally
@@ -321,7 +324,10 @@ namespace Selteto.Xml.Detail
 					{
 						for (int i = 0; i < tables.Length; i++)
 						{
-							tables[i].Dispose();
+							if (tables[i] != null)
+							{
+								tables[i].Dispose();
+							}
 						}
 						tables = null;
 					}

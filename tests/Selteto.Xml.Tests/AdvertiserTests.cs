@@ -199,6 +199,7 @@ namespace Selteto.Xml.Tests
 		{
 			LinkDataHandler.AddAdvertiserToSite("Acme", "a.example");
 			LinkDataHandler.AddAdvertiserToSite("Bolt", "a.example");
+			LinkDataHandler.AddAdvertiserToSite("A/B", "a.example");
 			MainForm manager = this.OpenManager();
 			PickAndEdit(manager, 0);
 			AddLink(manager, "acme-code", "1");
@@ -209,7 +210,7 @@ namespace Selteto.Xml.Tests
 			SaveForm export = Field<SaveForm>(manager, "_saveDataForm");
 			Field<ListView>(export, "listViewMain").Items[0].Selected = true;
 			CheckedListBox advertisers = Field<CheckedListBox>(export, "checkedListAdvertisers");
-			Assert.Equal(new[] { "Acme", "All", "Bolt" }, advertisers.Items.Cast<string>());
+			Assert.Equal(new[] { "A/B", "Acme", "All", "Bolt" }, advertisers.Items.Cast<string>());
 
 			// Behind the save dialogs: "All" writes one file, the checked advertisers one file each.
 			string all = Path.Combine(this.Folder, "all.xml");
@@ -218,6 +219,10 @@ namespace Selteto.Xml.Tests
 			Assert.Equal("aexample", root.Name.LocalName);
 			Assert.Equal(new[] { "acme-code", "bolt-code" }, root.Elements().Select(e => (string)e.Element("Code")));
 
+			Assert.Equal(new[] { Resources.FileSaveFail }, CloseDialogsDuring(() => Call(export, "SaveAllAdvertisers", SaveType.All, Path.Combine(this.Folder, "missing", "all.xml"))));
+
+			// A name that cannot be a file name fails alone.
+			advertisers.SetItemChecked(advertisers.Items.IndexOf("A/B"), true);
 			advertisers.SetItemChecked(advertisers.Items.IndexOf("Bolt"), true);
 			string folder = Path.Combine(this.Folder, "out");
 			Call(export, "SaveAllAdvertisers", SaveType.PerItem, folder);
