@@ -52,9 +52,11 @@ namespace Selteto.Xml
 			}
 			finally
 			{
-				// If the Splash constructor throws, _splash is still null here, and this finally
-				// block throws NullReferenceException.
-				_splash.Dispose();
+				// If the Splash constructor throws, _splash is still null here.
+				if (_splash != null)
+				{
+					_splash.Dispose();
+				}
 			}
 		}
 

@@ -29,7 +29,7 @@ namespace Selteto.Xml
         /// <summary>
         /// Indicates if the object has been disposed.
         /// </summary>
-        private static bool _isDisposed;
+        private bool _isDisposed;
 
         #endregion
 
@@ -38,10 +38,8 @@ namespace Selteto.Xml
         /// <summary>
         /// Property allows you to check if the object is disposed before trying to use it.
         /// </summary>
-        public static bool IsDisposed
+        public bool IsDisposed
         {
-            // The flag is static, so it is shared by every SearchCache. Once any instance is
-            // disposed, this returns true for all of them, including ones created later.
             get
             {
                 return _isDisposed;

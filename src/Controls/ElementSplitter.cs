@@ -135,7 +135,7 @@ namespace Selteto.Xml.Controls
             MouseEnter -= Button_Enter;
             Leave -= Button_Leave;
             Enter -= Button_Enter;
-            base.Dispose(true);
+            base.Dispose();
         }
     }
 }
