@@ -308,12 +308,7 @@ namespace Selteto.Xml.Detail
 
 					ds.WriteXml(fileName);
 				}
-				catch (NullReferenceException)
-				{
-					MessageBox.Show(Properties.Resources.FileSaveFail, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-					return;
-				}
-				catch (IOException)
+				catch (Exception ex) when (ex is NullReferenceException || ex is IOException)
 				{
 					MessageBox.Show(Properties.Resources.FileSaveFail, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
