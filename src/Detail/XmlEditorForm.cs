@@ -36,7 +36,7 @@ namespace Selteto.Xml.Detail
 		private bool _usingComma;
 		private int _currentTableIndex;
 		private int _maxTables;
-		private int _panelPreviousSizeTwo;
+		private int _panel2PreviousHeight;
 		private DocumentHandler _handler;
 		private string _windowName;
 		private char _fieldTerminator;
@@ -529,7 +529,7 @@ namespace Selteto.Xml.Detail
 				return;
 			}
 
-			bool IsXml = true;
+			bool loadPreview = true;
 			// Obtain file info, and open the file.
 			FileInfo fi = null;
 			try
@@ -547,8 +547,7 @@ namespace Selteto.Xml.Detail
 						// will halt and cease responding to other requests during loading.
 						if (size > 10)
 						{
-							DialogResult dr;
-							dr = MessageBox.Show(
+							DialogResult dr = MessageBox.Show(
 								Resources.OpenLargeFilePrompt + "\n\n" +
 								Resources.FileSizeEstimated + size + " MB",
 								Application.ProductName,
@@ -558,9 +557,9 @@ namespace Selteto.Xml.Detail
 
 							if (dr == DialogResult.No)
 							{
-								// Clearing IsXml stops the finally block from loading the preview
-								// for a file the user declined.
-								IsXml = false;
+								// Clearing loadPreview stops the finally block from loading the
+								// preview for a file the user declined.
+								loadPreview = false;
 								return;
 							}
 						}
@@ -575,10 +574,10 @@ namespace Selteto.Xml.Detail
 
 				// The extension is lower-cased when FileInfo has one, and later comparisons ignore
 				// case as well.
-				string file_extension = (!string.IsNullOrEmpty(fi.Extension)) ?
+				string fileExtension = (!string.IsNullOrEmpty(fi.Extension)) ?
 					fi.Extension.ToLowerInvariant() : Path.GetExtension(name);
 
-				string table_name = Path.GetFileNameWithoutExtension(name);
+				string tableName = Path.GetFileNameWithoutExtension(name);
 
 				if (this._handler == null)
 				{
@@ -589,13 +588,13 @@ namespace Selteto.Xml.Detail
 				// worker.
 				this._handler.ClearCurrent();
 				this._handler.Location = fi.FullName;
-				this._handler.TableName = table_name;
-				this.Text = this._windowName + " - " + table_name;
+				this._handler.TableName = tableName;
+				this.Text = this._windowName + " - " + tableName;
 				this.ProgressHandler(false);
 				this._usingUrlDataSet = false;
 
 				// Do the reading part of work.
-				if (String.Compare(file_extension, ".xml", true, Application.CurrentCulture) == 0)
+				if (String.Compare(fileExtension, ".xml", true, Application.CurrentCulture) == 0)
 				{
 					this.ProgressHandler(false);
 					if (this._dataSetSiteMap == null)
@@ -619,7 +618,7 @@ namespace Selteto.Xml.Detail
 					this._dataSetSiteMap.BeginInit();
 
 					string xsd = string.Empty;
-					if (String.Compare(file_extension, ".xml", true, Application.CurrentCulture) == 0)
+					if (String.Compare(fileExtension, ".xml", true, Application.CurrentCulture) == 0)
 					{
 						// A schema file next to the XML, with the same name and an .xsd extension,
 						// is read first so the data set takes its column types from it.
@@ -688,7 +687,7 @@ namespace Selteto.Xml.Detail
 						this._dataSetSiteMap.EndInit();
 					}
 				}
-				else if (String.Compare(file_extension, ".csv", true, Application.CurrentCulture) == 0)
+				else if (String.Compare(fileExtension, ".csv", true, Application.CurrentCulture) == 0)
 				{
 					this.ProgressHandler(false);
 					this.StatusMessage(true, Resources.FileReadMessage);
@@ -702,7 +701,7 @@ namespace Selteto.Xml.Detail
 					this.backWorkFile.RunWorkerAsync(this._handler);
 					this.ProgressHandler(false);
 				}
-				else if (String.Compare(file_extension, ".txt", true, Application.CurrentCulture) == 0)
+				else if (String.Compare(fileExtension, ".txt", true, Application.CurrentCulture) == 0)
 				{
 					this.ProgressHandler(false);
 					this.StatusMessage(true, Resources.FileReadMessage);
@@ -718,12 +717,12 @@ namespace Selteto.Xml.Detail
 				{
 					this.ProgressHandler(true);
 					// probably an .exe or something so block it.
-					if ((String.Compare(file_extension, ".exe", true, Application.CurrentCulture) == 0) ||
-						(String.Compare(file_extension, ".lnk", true, Application.CurrentCulture) == 0) ||
-						(String.Compare(file_extension, ".xps", true, Application.CurrentCulture) == 0))
+					if ((String.Compare(fileExtension, ".exe", true, Application.CurrentCulture) == 0) ||
+						(String.Compare(fileExtension, ".lnk", true, Application.CurrentCulture) == 0) ||
+						(String.Compare(fileExtension, ".xps", true, Application.CurrentCulture) == 0))
 					{
 
-						IsXml = false;
+						loadPreview = false;
 						this.StatusMessage(true, Resources.XmlFileUnknownFail);
 						return;
 					}
@@ -786,7 +785,7 @@ namespace Selteto.Xml.Detail
 			{
 				// The preview loads even after a parse exception, because this runs in finally;
 				// only a declined large file or a blocked type skip it.
-				if (Settings.Default.ShowPreviewDocument && IsXml)
+				if (Settings.Default.ShowPreviewDocument && loadPreview)
 				{
 					this.LoadBrowser(name);
 				}
@@ -914,14 +913,14 @@ namespace Selteto.Xml.Detail
 				}
 
 				//Create the XmlReader object.
-				XmlReader xml_reader = null;
+				XmlReader xmlReader = null;
 
 				if (!string.IsNullOrEmpty(this._defaultSitemapPath))
 				{
-					xml_reader = XmlReader.Create(this._defaultSitemapPath);
+					xmlReader = XmlReader.Create(this._defaultSitemapPath);
 				}
 
-				if (xml_reader == null)
+				if (xmlReader == null)
 				{
 					return;
 				}
@@ -963,9 +962,9 @@ namespace Selteto.Xml.Detail
 				}
 				finally
 				{
-					if (xml_reader != null)
+					if (xmlReader != null)
 					{
-						xml_reader.Close();
+						xmlReader.Close();
 					}
 				}
 			}
@@ -1003,14 +1002,14 @@ namespace Selteto.Xml.Detail
 				}
 
 				//Create the XmlReader object.
-				XmlReader xml_reader = null;
+				XmlReader xmlReader = null;
 
 				if (!string.IsNullOrEmpty(this._defaultSitemapPath))
 				{
-					xml_reader = XmlReader.Create(this._defaultSitemapPath);
+					xmlReader = XmlReader.Create(this._defaultSitemapPath);
 				}
 
-				if (xml_reader == null)
+				if (xmlReader == null)
 				{
 					return;
 				}
@@ -1020,7 +1019,7 @@ namespace Selteto.Xml.Detail
 				{
 					// The whole file is read once through XmlReader, so malformed XML throws
 					// XmlException before the data set is replaced.
-					while (xml_reader.Read())
+					while (xmlReader.Read())
 					{
 					}
 
@@ -1041,7 +1040,7 @@ namespace Selteto.Xml.Detail
 				}
 				finally
 				{
-					xml_reader.Close();
+					xmlReader.Close();
 				}
 			}
 			#endregion
@@ -1132,7 +1131,7 @@ namespace Selteto.Xml.Detail
 			}
 
 			StringBuilder sb = new StringBuilder();
-			char one = this._rowTerminator;
+			char rowTerminator = this._rowTerminator;
 
 			try
 			{
@@ -1149,11 +1148,11 @@ namespace Selteto.Xml.Detail
 						// becomes "a,b".
 						sb.Remove(sb.Length - 1, 1);
 
-						if (one.Equals('\n'))
+						if (rowTerminator.Equals('\n'))
 						{
 							sb.Append('\n');
 						}
-						else if (one.Equals('\t'))
+						else if (rowTerminator.Equals('\t'))
 						{
 							sb.Append('\t');
 						}
@@ -1172,11 +1171,11 @@ namespace Selteto.Xml.Detail
 					// includes a trailing '\n' or '\t' terminator.
 					line = line.TrimEnd(new char[0]);
 					char newLine = '\n';
-					if (one.Equals('\n'))
+					if (rowTerminator.Equals('\n'))
 					{
 						newLine = '\n';
 					}
-					else if (one.Equals('\t'))
+					else if (rowTerminator.Equals('\t'))
 					{
 						newLine = '\t';
 					}
@@ -1346,7 +1345,7 @@ namespace Selteto.Xml.Detail
 					// "a,b,c,d", only a, b and c are kept.
 					if (fields.Length >= tableData.Columns.Count)
 					{
-						string[] new_Fields = new string[tableData.Columns.Count];
+						string[] newFields = new string[tableData.Columns.Count];
 						for (int i = 0; i < tableData.Columns.Count; i++)
 						{
 							string item = fields[i];
@@ -1354,9 +1353,9 @@ namespace Selteto.Xml.Detail
 							// both ends of each value, however many there are.
 							item = item.TrimStart(new char[] { this._encapsulation, '\'', '"', ' ' });
 							item = item.TrimEnd(new char[] { this._encapsulation, '\'', '"', ' ' });
-							new_Fields[i] = item;
+							newFields[i] = item;
 						}
-						dr.ItemArray = new_Fields;
+						dr.ItemArray = newFields;
 						tableData.Rows.Add(dr);
 						fields = null;
 					}
@@ -1459,19 +1458,16 @@ namespace Selteto.Xml.Detail
 			}
 
 			StringBuilder builder;
-			DataTable table;
 			string convertedCsv = string.Empty;
 			try
 			{
 				builder = new StringBuilder();
-				foreach (DataTable tb in this._dataSetSiteMap.Tables)
+				foreach (DataTable table in this._dataSetSiteMap.Tables)
 				{
-					if (tb.Columns == null)
+					if (table.Columns == null)
 					{
 						continue;
 					}
-
-					table = tb;
 
 					foreach (DataRow row in table.Rows)
 					{
@@ -1609,8 +1605,8 @@ namespace Selteto.Xml.Detail
 
 				if (this.dataGridViewMain.InvokeRequired)
 				{
-					RowCount IRowCount = this.AsyncRowCount;
-					object obj = this.dataGridViewMain.Invoke(IRowCount);
+					RowCount rowCount = this.AsyncRowCount;
+					object obj = this.dataGridViewMain.Invoke(rowCount);
 					if (obj == null)
 					{
 						return (cache);
@@ -2168,16 +2164,16 @@ namespace Selteto.Xml.Detail
 				int adjustedDistance = Math.Abs(this.splitMainView.SplitterDistance - 150);
 				if (this.splitMainView.Panel2.Height > this.splitMainView.Panel2MinSize)
 				{
-					this._panelPreviousSizeTwo = this.splitMainView.Panel2.Height;
+					this._panel2PreviousHeight = this.splitMainView.Panel2.Height;
 					this.splitMainView.SplitterDistance = containerHeight;
 				}
 				else
 				{
-					if (this._panelPreviousSizeTwo > this.splitMainView.Panel2.Height)
+					if (this._panel2PreviousHeight > this.splitMainView.Panel2.Height)
 					{
 						// The remembered height is taken off the current splitter distance to give
 						// the panel its room back.
-						this.splitMainView.SplitterDistance = Math.Abs(this.splitMainView.SplitterDistance - _panelPreviousSizeTwo);
+						this.splitMainView.SplitterDistance = Math.Abs(this.splitMainView.SplitterDistance - _panel2PreviousHeight);
 					}
 					else
 					{
@@ -2431,7 +2427,7 @@ namespace Selteto.Xml.Detail
 						this._documentBrowser.TopLevel = true;
 						this._documentBrowser.ShowInTaskbar = false;
 						// With an MDI parent the floating preview stays inside the parent window.
-						this._documentBrowser.MdiParent = this.ParentForm != null ? this.ParentForm : null;
+						this._documentBrowser.MdiParent = this.ParentForm;
 						this._documentBrowser.Size = new Size(500, 550);
 						this._documentBrowser.StartPosition = FormStartPosition.CenterParent;
 
@@ -2825,7 +2821,7 @@ namespace Selteto.Xml.Detail
 				sb.Length = 0;
 
 				XmlEditorForm formDisplay = new XmlEditorForm();
-				formDisplay.MdiParent = this.ParentForm != null ? this.ParentForm : null;
+				formDisplay.MdiParent = this.ParentForm;
 				formDisplay.ShowInTaskbar = false;
 				formDisplay.FormBorderStyle = FormBorderStyle.Sizable;
 				formDisplay.StartPosition = FormStartPosition.CenterScreen;
