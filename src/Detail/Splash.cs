@@ -28,8 +28,6 @@ namespace Selteto.Xml.Detail
       this.timerMain.Start();
 
       this.LoadMainForm(null);
-
-      return;
     }
 
     public Splash(string[] args)
@@ -42,8 +40,6 @@ namespace Selteto.Xml.Detail
       this.timerMain.Start();
 
       this.LoadMainForm(args);
-
-      return;
     }
     #endregion
 
@@ -53,15 +49,15 @@ namespace Selteto.Xml.Detail
     /// </summary>
     private void LoadMainForm(string[] args)
     {
-      bool usetype = false;
+      bool hasArgs = false;
       // Only null selects the parameterless MDIMain; an empty array still goes to MDIMain(args).
       if (args == null)
       {
-        usetype = false;
+        hasArgs = false;
       }
       else
       {
-        usetype = true;
+        hasArgs = true;
       }
 
       string rootAppData =
@@ -90,11 +86,11 @@ namespace Selteto.Xml.Detail
           // same path.
           File.Create(appdata).Close();
 
-          using (Data.Adverstisers d = new Data.Adverstisers())
+          using (Data.Adverstisers adverstisers = new Data.Adverstisers())
           {
             try
             {
-              d.WriteXml(appdata);
+              adverstisers.WriteXml(appdata);
             }
             catch (System.Security.SecurityException)
             {
@@ -121,7 +117,7 @@ namespace Selteto.Xml.Detail
       {
         // Runs even when folder setup throws or the SecurityException path returns early, so the
         // main form is always created.
-        if (usetype == false)
+        if (hasArgs == false)
         {
           this._mainForm = new MDIMain();
         }
@@ -131,8 +127,6 @@ namespace Selteto.Xml.Detail
         }
         this._mainForm.Visible = false;
       }
-
-      return;
     }
     #endregion
     #region events
@@ -174,8 +168,6 @@ namespace Selteto.Xml.Detail
 
         this._mainForm.Show();
       }
-
-      return;
     }
 
     #endregion
@@ -199,8 +191,6 @@ namespace Selteto.Xml.Detail
       this._mainForm = null;
 
       base.Dispose(true);
-
-      return;
     }
     #endregion
 
@@ -259,8 +249,6 @@ namespace Selteto.Xml.Detail
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
       this.Text = "Splash";
       this.ResumeLayout(false);
-
-      return;
     }
     #endregion
   }
