@@ -95,16 +95,16 @@ namespace Selteto.Xml.Controls
             // Nothing is drawn for a collapsed control or an empty caption.
             if (Height > 0 & Width > 0)
                 if (!string.IsNullOrEmpty(Text))
-                    using (StringFormat g = new StringFormat(StringFormatFlags.NoClip))
-                    using (Brush b = new SolidBrush(ForeColor))
+                    using (StringFormat format = new StringFormat(StringFormatFlags.NoClip))
+                    using (Brush brush = new SolidBrush(ForeColor))
                     {
                         // The caption is centred on both axes in the client area, and
                         // DirectionVertical turns it to run top to bottom.
-                        g.LineAlignment = StringAlignment.Center;
-                        g.Alignment = StringAlignment.Center;
-                        g.FormatFlags = StringFormatFlags.DirectionVertical;
-                        g.Trimming = StringTrimming.None;
-                        e.Graphics.DrawString(Text, Font, b, ClientRectangle, g);
+                        format.LineAlignment = StringAlignment.Center;
+                        format.Alignment = StringAlignment.Center;
+                        format.FormatFlags = StringFormatFlags.DirectionVertical;
+                        format.Trimming = StringTrimming.None;
+                        e.Graphics.DrawString(Text, Font, brush, ClientRectangle, format);
                     }
         }
 

@@ -260,13 +260,13 @@ namespace Selteto.Xml.Data
 					Adverstisers.AdvertisersRow advertiseNew = adverstisers.Advertisers.NewAdvertisersRow();
 					advertiseNew.Name = nameOfAdvertiser;
 					advertiseNew.WebId = websiteNew.WebId.ToString();
-					foreach (Adverstisers.AdvertisersRow pRow in adverstisers.Advertisers)
+					foreach (Adverstisers.AdvertisersRow advertiserRow in adverstisers.Advertisers)
 					{
 						// The advertiser is matched by name, case-insensitively, on this site. An
 						// advertiser listed only for other sites gets a new row for this one.
-						if (pRow.Name.Equals(nameOfAdvertiser, StringComparison.CurrentCultureIgnoreCase) && pRow.WebId == websiteNew.WebId.ToString())
+						if (advertiserRow.Name.Equals(nameOfAdvertiser, StringComparison.CurrentCultureIgnoreCase) && advertiserRow.WebId == websiteNew.WebId.ToString())
 						{
-							advertiseNew = pRow;
+							advertiseNew = advertiserRow;
 							isUpdate = true;
 							break;
 						}
@@ -677,14 +677,14 @@ namespace Selteto.Xml.Data
 				return -1;
 			}
 
-			using (Adverstisers adverstiser = new Adverstisers())
+			using (Adverstisers adverstisers = new Adverstisers())
 			{
 				String path = PersistLocation();
-				adverstiser.ReadXml(path);
+				adverstisers.ReadXml(path);
 
 				try
 				{
-					Adverstisers.AdvertisersRow[] rows = (Adverstisers.AdvertisersRow[]) adverstiser.Advertisers.Select("Name = '" + EscapeFilterValue(name) + "'" + (website == null ? "" : " AND WebId = '" + WebIdByName(website) + "'"));
+					Adverstisers.AdvertisersRow[] rows = (Adverstisers.AdvertisersRow[]) adverstisers.Advertisers.Select("Name = '" + EscapeFilterValue(name) + "'" + (website == null ? "" : " AND WebId = '" + WebIdByName(website) + "'"));
 					if (rows == null)
 						return -1;
 

@@ -20,7 +20,7 @@ namespace Selteto.Xml.Detail {
         private LinkInsertForm _linkInsertForm = null;
         #endregion
 
-        #region Constructor and Methodology
+        #region Constructor
         /// <summary>
         /// Default constructor - sets the form styles
         /// </summary>
@@ -49,7 +49,7 @@ namespace Selteto.Xml.Detail {
         }
         #endregion
 
-        #region Events and Venue
+        #region Events
         #region MainForm Static Events
         /// <summary>
         /// Called once: the form is loaded
@@ -620,13 +620,13 @@ namespace Selteto.Xml.Detail {
         /// <param name="e">PaintEventArgs that contains the event data.</param>
         private void LabelEditInsertTitle_Paint(object sender, PaintEventArgs e) {
             if (this.Height > 0 && this.labelEditInsertTitle.Width > 0) {
-                LinearGradientBrush lgb = new LinearGradientBrush(
+                LinearGradientBrush gradientBrush = new LinearGradientBrush(
                     this.labelEditInsertTitle.ClientRectangle, Color.DimGray, Color.WhiteSmoke, LinearGradientMode.Vertical);
                 StringFormat format = new StringFormat();
                 format.Alignment = StringAlignment.Center;
                 format.LineAlignment = StringAlignment.Center;
                 Pen linePen = new Pen(Color.Black, 2);
-                e.Graphics.FillRectangle(lgb, this.labelEditInsertTitle.ClientRectangle);
+                e.Graphics.FillRectangle(gradientBrush, this.labelEditInsertTitle.ClientRectangle);
                 e.Graphics.DrawRectangle(linePen, this.labelEditInsertTitle.ClientRectangle);
                 // The gradient and border are always drawn, but the title text only appears when
                 // both a website and an advertiser are selected.
@@ -638,7 +638,7 @@ namespace Selteto.Xml.Detail {
                 // objects are held between paints.
                 linePen.Dispose();
                 format.Dispose();
-                lgb.Dispose();
+                gradientBrush.Dispose();
             }
         }
     }

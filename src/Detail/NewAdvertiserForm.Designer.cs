@@ -118,7 +118,7 @@ namespace Selteto.Xml.Detail
             _buttonClear.TabIndex = 6;
             _buttonClear.Text = "Clear";
             _buttonClear.UseVisualStyleBackColor = true;
-            _buttonClear.Click += new System.EventHandler(Button_Click);
+            _buttonClear.Click += new System.EventHandler(ButtonClear_Click);
             // 
             // _labelUpdateStatus
             // 

@@ -50,14 +50,14 @@ namespace Selteto.Xml.Detail
                 if (!returned[0].Equals(Resources.Error) && !returned[0].Equals(Resources.None))
                 {
                     // Add to listview
-                    ListViewItem lv = null;
+                    ListViewItem row = null;
                     foreach (string item in returned)
                     {
                         // Each entry is "advertiser,website": the first part becomes the item text
                         // in the Advertiser column and the second becomes the Website sub-item.
                         // Any further comma adds extra sub-items.
-                        lv = new ListViewItem(item.Split(','));
-                        _listViewWebAndAdd.Items.Add(lv);
+                        row = new ListViewItem(item.Split(','));
+                        _listViewWebAndAdd.Items.Add(row);
                     }
                 }
             }
@@ -127,7 +127,7 @@ namespace Selteto.Xml.Detail
         /// </summary>
         /// <param name="sender"> Sender </param>
         /// <param name="e"> EventArgs </param>
-        private void Button_Click(object sender, EventArgs e)
+        private void ButtonClear_Click(object sender, EventArgs e)
         {
             // Clear
             _textBoxAdvertiserName.Clear();
@@ -233,7 +233,7 @@ namespace Selteto.Xml.Detail
                         _oldWeb = website;
 
                         // Clear text boxes
-                        Button_Click(this, e);
+                        ButtonClear_Click(this, e);
 
                         // Transfer over text
                         _textBoxAdvertiserName.Text = _oldName;

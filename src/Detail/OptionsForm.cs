@@ -31,10 +31,10 @@ namespace Selteto.Xml.Detail
             {
                 // Items hold literal text, such as the two characters backslash and n. Only this
                 // fallback, used when nothing is selected, is a real newline character.
-                object delem = comboRow.SelectedItem;
-                if (delem == null)
-                    delem = "\n";
-                return delem.ToString();
+                object delimiter = comboRow.SelectedItem;
+                if (delimiter == null)
+                    delimiter = "\n";
+                return delimiter.ToString();
             }
         }
 
@@ -42,10 +42,10 @@ namespace Selteto.Xml.Detail
         {
             get
             {
-                object delem = comboField.SelectedItem;
-                if (delem == null)
-                    delem = ",";
-                return delem.ToString();
+                object delimiter = comboField.SelectedItem;
+                if (delimiter == null)
+                    delimiter = ",";
+                return delimiter.ToString();
             }
         }
 
@@ -306,38 +306,36 @@ namespace Selteto.Xml.Detail
 
             if (dr == DialogResult.OK)
             {
-                var configFilePath = String.Empty;
-                var tempFile = Settings.Default.XmlAccess;
-                var sourceDirectoryForCopy = tempFile;
+                var oldDataFile = Settings.Default.XmlAccess;
                 // The two strings are joined with no separator inserted, so any separator must
                 // come from the resource value.
-                configFilePath = folderBrowserDialog.SelectedPath + Resources.XmlAccessPath;
+                var newDataFile = folderBrowserDialog.SelectedPath + Resources.XmlAccessPath;
 
                 try
                 {
                     // The copy is skipped while the location is "|DataDirectory|" or when the
                     // target already exists. The old file is still deleted if the box is checked.
                     if (!Settings.Default.XmlAccess.Equals("|DataDirectory|") &&
-                        !System.IO.File.Exists(configFilePath))
+                        !System.IO.File.Exists(newDataFile))
                     {
-                        System.IO.File.Copy(sourceDirectoryForCopy, configFilePath, true);
+                        System.IO.File.Copy(oldDataFile, newDataFile, true);
                     }
 
                     if (checkBoxDeleteOld.Checked)
                     {
-                        if (System.IO.File.Exists(tempFile))
+                        if (System.IO.File.Exists(oldDataFile))
                         {
-                            System.IO.File.Delete(tempFile);
+                            System.IO.File.Delete(oldDataFile);
                         }
                     }
 
                     // Only a copy that worked switches the location.
-                    Settings.Default.XmlAccess = configFilePath;
+                    Settings.Default.XmlAccess = newDataFile;
                     Settings.Default.Save();
                     // Forces the next read of the user settings section to come from disk rather
                     // than from the cached copy.
                     ConfigurationManager.RefreshSection(Resources.UserSettingsRefresh);
-                    labelCurrentLocation.Text = String.Format("New Database location:{0}{1}", Environment.NewLine, configFilePath);
+                    labelCurrentLocation.Text = String.Format("New Database location:{0}{1}", Environment.NewLine, newDataFile);
                 }
                 catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
                 {

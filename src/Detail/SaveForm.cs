@@ -18,7 +18,7 @@ namespace Selteto.Xml.Detail
 	/// </summary>
 	internal sealed class SaveForm : Form
 	{
-		#region Constructs
+		#region Constructors
 
 		internal SaveForm()
 		{
@@ -126,9 +126,9 @@ namespace Selteto.Xml.Detail
 					// single-file to per-advertiser mode.
 					for (int i = 0; i < this.checkedListAdvertisers.Items.Count; i++)
 					{
-						var s = this.checkedListAdvertisers.GetItemCheckState(this.checkedListAdvertisers.Items.IndexOf(this.checkedListAdvertisers.Items[i]));
+						var checkState = this.checkedListAdvertisers.GetItemCheckState(this.checkedListAdvertisers.Items.IndexOf(this.checkedListAdvertisers.Items[i]));
 
-						if (s == CheckState.Checked)
+						if (checkState == CheckState.Checked)
 						{
 							if (!this.checkedListAdvertisers.Items[i].Equals("All"))
 							{
@@ -159,8 +159,8 @@ namespace Selteto.Xml.Detail
 						this.saveFileDialog = new SaveFileDialog();
 					}
 
-					var r = this.saveFileDialog.ShowDialog();
-					if (r == DialogResult.OK)
+					var result = this.saveFileDialog.ShowDialog();
+					if (result == DialogResult.OK)
 					{
 						// "All" mode writes every listed advertiser, not only the checked ones.
 						this.SaveAllAdvertisers(SaveType.All, this.saveFileDialog.FileName);
@@ -171,8 +171,8 @@ namespace Selteto.Xml.Detail
 					FolderBrowserDialog fbd = new FolderBrowserDialog();
 					fbd.ShowNewFolderButton = true;
 
-					var r = fbd.ShowDialog();
-					if (r == DialogResult.OK)
+					var result = fbd.ShowDialog();
+					if (result == DialogResult.OK)
 					{
 						this.SaveAllAdvertisers(SaveType.PerItem, fbd.SelectedPath);
 					}
@@ -181,11 +181,11 @@ namespace Selteto.Xml.Detail
 			}
 		}
 
-		void SaveAllAdvertisers(SaveType save, string fileName)
+		void SaveAllAdvertisers(SaveType saveType, string fileName)
 		{
 			if (string.IsNullOrEmpty(fileName)) { return; }
 
-			switch (save)
+			switch (saveType)
 			{
 				case SaveType.All:
 					if (!string.IsNullOrEmpty(this._selectedWebsite))
@@ -198,8 +198,8 @@ namespace Selteto.Xml.Detail
 						{
 							if (File.Exists(fileName))
 							{
-								var featuredData = File.ReadAllText(fileName);
-								((MainForm)this.ParentForm).BrowserAddView(featuredData);
+								var savedXml = File.ReadAllText(fileName);
+								((MainForm)this.ParentForm).BrowserAddView(savedXml);
 							}
 						}
 					}
@@ -230,14 +230,14 @@ namespace Selteto.Xml.Detail
 									var fullName = dir.FullName + "\\" + this.checkedListAdvertisers.CheckedItems[i].ToString() + ".xml";
 
 									ds.WriteXml(fullName);
-									var featuredData = string.Empty;
+									var savedXml = string.Empty;
 
 									if (this.ParentForm != null && this.ParentForm.GetType() == typeof(MainForm))
 									{
 										if (File.Exists(fullName))
 										{
-											featuredData = File.ReadAllText(fullName);
-											((MainForm)this.ParentForm).BrowserAddView(featuredData);
+											savedXml = File.ReadAllText(fullName);
+											((MainForm)this.ParentForm).BrowserAddView(savedXml);
 										}
 									}
 								}
@@ -273,14 +273,14 @@ namespace Selteto.Xml.Detail
 				try
 				{
 					//create tables
-					int ic = -1;
+					int tableIndex = -1;
 					for (int i = 0; i < this.checkedListAdvertisers.Items.Count; i++)
 					{
 						if (!this.checkedListAdvertisers.Items[i].Equals("All"))
 						{
-							ic++;
-							string s = this.checkedListAdvertisers.Items[i].ToString();
-							tables[ic] = Selteto.Xml.Data.LinkDataHandler.LinkDetailByAdvertiserName(s, this._selectedWebsite).Tables[0];
+							tableIndex++;
+							string advertiser = this.checkedListAdvertisers.Items[i].ToString();
+							tables[tableIndex] = Selteto.Xml.Data.LinkDataHandler.LinkDetailByAdvertiserName(advertiser, this._selectedWebsite).Tables[0];
 						}
 					}
 
