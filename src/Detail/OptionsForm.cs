@@ -289,6 +289,9 @@ namespace Selteto.Xml.Detail
                 comboBoxComment.Text = Settings.Default.CommentChar.ToString();
                 comboBoxItemEncap.Text = Settings.Default.EncapChar.ToString();
                 _comboBoxForeColor.Text = Settings.Default.UpdateStatusLabelColor.Name;
+                // Mono's bindings do not re-read the settings after Reset, so these boxes are set too.
+                _checkBoxWebBrowser.Checked = Settings.Default.ShowWebBrowser;
+                checkShowPreview.Checked = Settings.Default.ShowPreviewDocument;
             }
         }
 

@@ -121,6 +121,8 @@ namespace Selteto.Xml.Tests
 			CloseDialogsDuring(() => Field<Button>(options, "_buttonRestore").PerformClick(), "Yes");
 			Field<Button>(options, "_buttonApply").PerformClick();
 			Assert.Equal("Green", Settings.Default.UpdateStatusLabelColor.Name);
+			Assert.False(Settings.Default.ShowWebBrowser);
+			Assert.True(Settings.Default.ShowPreviewDocument);
 		}
 
 		[Fact]
